@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-namespace RENSALIN.ESupport.Premium.Logic.Data
+namespace RENSALIN.ESupport.Diagnose.Logic.Data
 {
     public class BatteryParameter  
     {

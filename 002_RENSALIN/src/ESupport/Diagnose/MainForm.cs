@@ -5,7 +5,8 @@ using System.ComponentModel;
 
 using RENSALIN.ESupport.Diagnose.Forms;
 using RENSALIN.ESupport.Diagnose.Logic.Communication;
-using RENSALIN.ESupport.Diagnose.Logic.Communication.RS232;
+using static RENSALIN.ESupport.Diagnose.Logic.Communication.RS232;
+using RENSALIN.PelveRex.Diagnose.Forms;
 using RENSALIN.ESupport.Diagnose.Logic.Communication.v3;
 
 namespace RENSALIN.ESupport.Diagnose

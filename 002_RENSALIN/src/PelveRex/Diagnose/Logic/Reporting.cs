@@ -1,14 +1,15 @@
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using RENSALIN.PelveRex.Diagnose.Forms;
-using RENSALIN.PelveRex.Diagnose.Logic.Communication.v3;
+using RENSALIN.ESupport.Diagnose.Forms;
+using RENSALIN.ESupport.Diagnose.Logic.Communication.v3;
 using System.Drawing.Imaging;
 using System.IO;
 using iTextSharp.text.pdf;
 using iTextSharp.text;
+using Rectangle = iTextSharp.text.Rectangle;
 
-namespace RENSALIN.PelveRex.Diagnose.Logic
+namespace RENSALIN.ESupport.Diagnose.Logic
 {
     public static class Reporting
     {
@@ -30,9 +31,9 @@ namespace RENSALIN.PelveRex.Diagnose.Logic
             PdfWriter _PdfWriter = PdfWriter.GetInstance(_Document, _FileStream);
             
             _Document.Open();
-            _Document.Add(iTextSharp.text.Image.GetInstance(PanelPdfRapport1.GetScreenshot(controller, sAccuNummer), ImageFormat.Bmp));
+            _Document.Add(GetImage(PanelPdfRapport1.GetScreenshot(controller, sAccuNummer)));
             _Document.NewPage();
-            _Document.Add(iTextSharp.text.Image.GetInstance(PanelPdfRapport2.GetScreenshot(controller, sOpmerking), ImageFormat.Bmp));
+            _Document.Add(GetImage(PanelPdfRapport2.GetScreenshot(controller, sOpmerking)));
             _Document.AddTitle("E-Support Diagnose - Bericht");
             _Document.AddAuthor("E-Support Diagnose");
             _Document.AddCreator("E-Support Diagnose");
@@ -52,11 +53,21 @@ namespace RENSALIN.PelveRex.Diagnose.Logic
             PdfWriter _PdfWriter = PdfWriter.GetInstance(_Document, _FileStream);
             
             _Document.Open();
-            _Document.Add(iTextSharp.text.Image.GetInstance(PanelPdfRapport2.GetScreenshotAccuData(controller), ImageFormat.Bmp));
+            _Document.Add(GetImage(PanelPdfRapport2.GetScreenshotAccuData(controller)));
             _Document.AddTitle("E-Support Diagnose - Akku Bericht");
             _Document.AddAuthor("E-Support Diagnose");
             _Document.AddCreator("E-Support Diagnose");
             _Document.Close();
+        }
+
+        /// <summary>
+        /// The PDF library takes the image as encoded bytes.
+        /// </summary>
+        private static iTextSharp.text.Image GetImage(Bitmap bitmap)
+        {
+            MemoryStream _Stream = new MemoryStream();
+            bitmap.Save(_Stream, ImageFormat.Bmp);
+            return iTextSharp.text.Image.GetInstance(_Stream.ToArray());
         }
 		#endregion
 		#region Public

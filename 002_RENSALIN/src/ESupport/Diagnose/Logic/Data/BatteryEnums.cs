@@ -7,6 +7,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
     /// stored or compared number.
     /// </summary>
     public enum BatteryByteType{
+        None = -1,
         Checksum = 0,
         ResponseCode = 1,
         ResponseLetter = 2,

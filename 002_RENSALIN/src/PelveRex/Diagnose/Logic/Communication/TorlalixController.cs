@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 using System.IO.Ports;
 using System.Windows.Forms;
-using RENSALIN.PelveRex.Diagnose.Logic.Data;
+using RENSALIN.ESupport.Diagnose.Logic.Data;
 using RENSALIN.PelveRex.Diagnose.Forms;
 
-namespace RENSALIN.PelveRex.Diagnose.Logic.Communication
+namespace RENSALIN.ESupport.Diagnose.Logic.Communication
 {
     /// <summary>
     /// Serial command layer for the controller on top of RS232. The battery, motor-speed and
@@ -17,6 +17,7 @@ namespace RENSALIN.PelveRex.Diagnose.Logic.Communication
         #region Defines
 
         private const string SPACE = " ";
+        private const string CR = "\r";
         private const string SECURITY_CODE = "AT+SCODE3110";
         
         #endregion
@@ -294,7 +295,7 @@ namespace RENSALIN.PelveRex.Diagnose.Logic.Communication
         {
             _Firmware = string.Empty;
             _FirmwareRaw = string.Empty;
-            _ControllerType = Logic.ControllerType.None;
+            _ControllerType = ControllerType.None;
         }
 
         public virtual int GetBatteryStatus()

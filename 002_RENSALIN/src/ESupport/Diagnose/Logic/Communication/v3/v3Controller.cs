@@ -2,9 +2,7 @@ using System;
 using System.Threading;
 
 using RENSALIN.ESupport.Diagnose.Logic.Data;
-using RENSALIN.ESupport.Diagnose.Logic.Data.Settings;
 using RENSALIN.ESupport.Diagnose.Logic.Data.v3;
-using RENSALIN.ESupport.Diagnose.Logic.DiagnoseAndTest;
 
 namespace RENSALIN.ESupport.Diagnose.Logic.Communication.v3
 {
