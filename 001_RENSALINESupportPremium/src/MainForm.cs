@@ -7,6 +7,7 @@ using RENSALIN.ESupport.Premium.Communication;
 using RENSALIN.ESupport.Premium.Data;
 using RENSALIN.ESupport.Premium.Forms;
 using RENSALIN.ESupport.Premium.Properties;
+using RENSALIN.PelveRex.Diagnose.Forms;
 namespace RENSALIN.ESupport.Premium
 {
 	public partial class MainForm : Form

@@ -60,7 +60,7 @@ namespace RENSALIN.ESupport.Premium.Forms
             this.CheckBoxSupportSport = new System.Windows.Forms.CheckBox();
             this.CheckBoxSupportComfort = new System.Windows.Forms.CheckBox();
             this.CheckBoxSupportEco = new System.Windows.Forms.CheckBox();
-            this.GraphCurves = new RENSALIN.EBikeConnect.ZedGraph.ZedGraphControl();
+            this.GraphCurves = new ZedGraph.ZedGraphControl();
             this.ButtonUitlezen = new System.Windows.Forms.Button();
             this.TrackBarSensorGain = new System.Windows.Forms.TrackBar();
             this.LabelSensorGain = new System.Windows.Forms.Label();
@@ -744,7 +744,7 @@ namespace RENSALIN.ESupport.Premium.Forms
         private CheckBox CheckBoxSupportSport;
         private CheckBox CheckBoxSupportComfort;
         private CheckBox CheckBoxSupportEco;
-        private RENSALIN.EBikeConnect.ZedGraph.ZedGraphControl GraphCurves;
+        private ZedGraph.ZedGraphControl GraphCurves;
         private Button ButtonProgrammaOpslaan;
         private Button ButtonProgrammaVerwijderen;
         private CheckBox CheckBoxProgrammaWijzigen;
@@ -773,9 +773,9 @@ namespace RENSALIN.ESupport.Premium.Forms
         #endregion
 
         // Inhoudsvariabelen      
-        private RENSALIN.EBikeConnect.ZedGraph.PointPairList pplSupportEco = new RENSALIN.EBikeConnect.ZedGraph.PointPairList();
-        private RENSALIN.EBikeConnect.ZedGraph.PointPairList pplSupportComfort = new RENSALIN.EBikeConnect.ZedGraph.PointPairList();
-        private RENSALIN.EBikeConnect.ZedGraph.PointPairList pplSupportSport = new RENSALIN.EBikeConnect.ZedGraph.PointPairList();
+        private ZedGraph.PointPairList pplSupportEco = new ZedGraph.PointPairList();
+        private ZedGraph.PointPairList pplSupportComfort = new ZedGraph.PointPairList();
+        private ZedGraph.PointPairList pplSupportSport = new ZedGraph.PointPairList();
         private string _Motor = string.Empty;
         private Font _NormalFont = new Font("Verdana", 8.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
         private Font _BoldFont = new Font("Verdana", 8.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));

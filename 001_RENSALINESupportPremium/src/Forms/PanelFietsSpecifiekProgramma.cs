@@ -7,7 +7,7 @@ namespace RENSALIN.ESupport.Premium.Forms
     using RENSALIN.ESupport.Premium.Controls;
     using RENSALIN.ESupport.Premium.Data;
     using RENSALIN.ESupport.Premium.Communication;
-    using RENSALIN.EBikeConnect.ZedGraph;
+    using ZedGraph;
     using RENSALIN.ESupport.Premium.Properties;
     using System.Collections.Generic;
 
