@@ -16,6 +16,8 @@ namespace RENSALIN.ESupport.Diagnose.Forms
 
         private v3Controller _v3Controller;
 
+        private bool _FieldsFilled = false;
+
         #region Events
 
         public delegate void ConnectDelegate();
@@ -122,11 +124,11 @@ namespace RENSALIN.ESupport.Diagnose.Forms
 
         public void Connected(TorlalixController controller)
         {
-            // The enabled Connect button is the guard against running twice: the fields are filled
-            // only on the first call after a disconnect, and a repeated notification changes
-            // nothing.
-            if (ButtonConnect.Enabled)
+            // The fields are filled only on the first call after a disconnect, and a repeated
+            // notification changes nothing.
+            if (!_FieldsFilled)
             {
+                _FieldsFilled = true;
                 // The status shows the port chosen in Connect, so PortName must be set before this
                 // runs.
                 TextBoxConnectionStatus.Text = "Verbindung via " + _Controller.PortName;
@@ -190,6 +192,7 @@ namespace RENSALIN.ESupport.Diagnose.Forms
         {
             TextBoxConnectionStatus.Text = "keine Verbindung";
 
+            _FieldsFilled = false;
             ButtonConnect.Enabled = true;
             ButtonDisconnect.Enabled = false;
 

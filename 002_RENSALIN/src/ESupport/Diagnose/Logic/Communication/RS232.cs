@@ -459,7 +459,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
         internal void Flush()
         {
             if (_SerialPort.IsOpen)
-                _SerialPort.ReadExisting();
+                _SerialPort.DiscardInBuffer();
             else
             {
                 if (_Connected)
