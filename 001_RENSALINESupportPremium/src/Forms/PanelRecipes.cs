@@ -3,10 +3,10 @@ namespace RENSALIN.ESupport.Premium.Forms {
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using RENSALIN.ESupport.Premium.Logic.Communication;
+    using RENSALIN.ESupport.Diagnose.Logic.Communication;
     using RENSALIN.ESupport.Premium.Logic.Data;
     using RENSALIN.ESupport.Premium.Logic.Communication.v1;
-    using RENSALIN.ESupport.Premium.Logic.Communication.v3;
+    using RENSALIN.ESupport.Diagnose.Logic.Communication.v3;
 
     /// <summary>
     /// Panel that lists stored programmes for one controller; exactly one of the v1 or v3
@@ -44,7 +44,7 @@ namespace RENSALIN.ESupport.Premium.Forms {
         Logic.Data.v1.v1Recipe _v1CurrentRecipe;
 
         v3Controller _v3Controller = null;
-        Logic.Data.v3.v3Recipe _v3CurrentRecipe;
+        Diagnose.Logic.Data.v3.v3Recipe _v3CurrentRecipe;
         
         bool _Connected = false;
         
@@ -337,7 +337,7 @@ namespace RENSALIN.ESupport.Premium.Forms {
                     _v1CurrentRecipe = Logic.Data.v1.v1Recipe.FromXml(_CurrentRecipeConfiguration.RecipeXml);
 
                 if (_v3Controller != null)
-                    _v3CurrentRecipe = Logic.Data.v3.v3Recipe.FromXml(_CurrentRecipeConfiguration.RecipeXml);
+                    _v3CurrentRecipe = Diagnose.Logic.Data.v3.v3Recipe.FromXml(_CurrentRecipeConfiguration.RecipeXml);
 
                 TextBoxNaamProgramma.Text = _CurrentRecipeConfiguration.ProgramName;
                 // Example: 14:05 on 3 March 2021 is shown as "14:05 03-03-2021".

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Xml;
-using RENSALIN.ESupport.Premium.Logic.Communication;
+using RENSALIN.ESupport.Diagnose.Logic.Communication;
 using RENSALIN.ESupport.Premium.Logic.Data.v1;
-using RENSALIN.ESupport.Premium.Logic.Data.v3;
+using RENSALIN.ESupport.Diagnose.Logic.Data.v3;
 
 namespace RENSALIN.ESupport.Premium.Logic.Data
 {

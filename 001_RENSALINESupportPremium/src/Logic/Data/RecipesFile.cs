@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Xml;
 using System.Text;
+using RENSALIN.ESupport.Premium.Data;
 
 namespace RENSALIN.ESupport.Premium.Logic.Data
 {

@@ -1,5 +1,6 @@
 using System;
-using RENSALIN.ESupport.Premium.Logic.Data;
+using RENSALIN.ESupport.Diagnose.Logic.Communication;
+using RENSALIN.ESupport.Diagnose.Logic.Data;
 using RENSALIN.ESupport.Premium.Logic.Data.v1;
 
 namespace RENSALIN.ESupport.Premium.Logic.Communication.v1

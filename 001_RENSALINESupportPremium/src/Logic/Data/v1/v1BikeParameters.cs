@@ -1,4 +1,5 @@
 using System;
+using RENSALIN.ESupport.Diagnose.Logic.Data;
 using RENSALIN.ESupport.Premium.Logic.Communication.v1;
 
 namespace RENSALIN.ESupport.Premium.Logic.Data.v1

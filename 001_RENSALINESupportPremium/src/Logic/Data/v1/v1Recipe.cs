@@ -1,4 +1,5 @@
 using System;
+using RENSALIN.ESupport.Diagnose.Logic.Data;
 using System.Collections.Generic;
 using System.Xml;
 namespace RENSALIN.ESupport.Premium.Logic.Data.v1

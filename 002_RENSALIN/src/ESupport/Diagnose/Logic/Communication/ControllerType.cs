@@ -6,6 +6,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
     public enum ControllerType
     {
         None = 0,
+        v1 = 1,
         v4=4
     }
 }

@@ -158,6 +158,9 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                 case BikeParameterType.String:
                     {
                         wData += parameter.CurrentValue.ToString();
+                        // For SFN on v1 all spaces are dropped, or the BMS answers 'E'.
+                        if (GetControllerType() == ControllerType.v1 && parameter.SetCode.Equals("SFN"))
+                            wData = wData.Replace(SPACE, string.Empty);
                         // For SCR on v4 the value follows the code with no space: "AT+SCR<value>".
                         if (GetControllerType() == ControllerType.v4 && parameter.SetCode.Equals("SCR"))
                             wData = "AT+" + parameter.SetCode + parameter.CurrentValue.ToString();
