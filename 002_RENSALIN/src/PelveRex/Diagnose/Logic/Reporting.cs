@@ -38,6 +38,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic
             _Document.AddAuthor("E-Support Diagnose");
             _Document.AddCreator("E-Support Diagnose");
             _Document.Close();
+            _FileStream.Close();
         }
 
         /// <summary>
@@ -58,6 +59,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic
             _Document.AddAuthor("E-Support Diagnose");
             _Document.AddCreator("E-Support Diagnose");
             _Document.Close();
+            _FileStream.Close();
         }
 
         /// <summary>
