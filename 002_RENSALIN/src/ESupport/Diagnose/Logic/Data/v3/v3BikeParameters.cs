@@ -82,7 +82,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data.v3
                 case v3BikeParameterType.OverVoltError: return new BikeParameter("OverVoltError", BikeParameterType.Integer, 3, "OV", 0, 65000);
                 case v3BikeParameterType.OverCurrentError: return new BikeParameter("OverCurrentError", BikeParameterType.Integer, 3, "OC", 0, 65000);
                 case v3BikeParameterType.BottomBracketError: return new BikeParameter("BottomBracketError", BikeParameterType.Integer, 3, "BBE", 0, 65000);
-                case v3BikeParameterType.PowerStarts: return new BikeParameter("PowerStarts", BikeParameterType.Integer, 1, "PSC");
+                case v3BikeParameterType.PowerStarts: return new BikeParameter("PowerStarts", BikeParameterType.Integer, 1, "PSC", 0, 65000);
                 case v3BikeParameterType.ControllerSerialNumber: return new BikeParameter("ControllerSerialNumber", BikeParameterType.String, 1, "SN");
                 case v3BikeParameterType.ControllerHardwareVersion: return new BikeParameter("ControllerHardwareVersion", BikeParameterType.String, 1, "HW");
             }
