@@ -5,7 +5,7 @@
 #
 # Starts stubs/bike.py (the bike controller of that kind) on a pseudo-terminal, then runs COMMAND
 # under xvfb-run in a private mount namespace whose /dev holds the bike's port as /dev/ttyUSB0 and
-# no other serial port, with the modem-line shim (LD_PRELOAD), MONO_IOMAP=all, stubs/bin (the
+# no other serial port, with the modem-line and opener shims (LD_PRELOAD), MONO_IOMAP=all, stubs/bin (the
 # xdg-open stand-in) first on PATH and BIKE_CONTROL naming the bike's control file (see bike.py).
 # Afterwards it stops the bike; the namespace and its /dev link go with COMMAND. Exits with
 # COMMAND's exit code. Needs root (mount namespace), python3, gcc, xvfb-run.
@@ -41,15 +41,17 @@ if [ "${BIKE_INNER:-}" = 1 ]; then
     ln -s "$BIKE_PORT" "$dev/ttyUSB0"
     mount --move "$dev" /dev || exit 1
     unset BIKE_INNER BIKE_TMP BIKE_PORT
-    export LD_PRELOAD=$stubs/tiocm_shim.so${LD_PRELOAD:+:$LD_PRELOAD}
+    export LD_PRELOAD=$stubs/tiocm_shim.so:$stubs/opener_shim.so${LD_PRELOAD:+:$LD_PRELOAD}
     export MONO_IOMAP=all PATH=$stubs/bin:$PATH
     exec xvfb-run -a -s "-screen 0 1280x1024x24" "$@"
 fi
 
-shim=$stubs/tiocm_shim.so
-if [ ! -e "$shim" ] || [ "$stubs/tiocm_shim.c" -nt "$shim" ]; then
-    gcc -shared -fPIC -O2 -o "$shim.$$" "$stubs/tiocm_shim.c" -ldl && mv -f "$shim.$$" "$shim" || exit 1
-fi
+for name in tiocm_shim opener_shim; do
+    shim=$stubs/$name.so
+    if [ ! -e "$shim" ] || [ "$stubs/$name.c" -nt "$shim" ]; then
+        gcc -shared -fPIC -O2 -o "$shim.$$" "$stubs/$name.c" -ldl && mv -f "$shim.$$" "$shim" || exit 1
+    fi
+done
 
 tmp=$(mktemp -d /tmp/bike.XXXXXX)
 : > "$tmp/control"

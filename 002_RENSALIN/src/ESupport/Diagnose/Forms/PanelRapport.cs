@@ -91,7 +91,7 @@ namespace RENSALIN.ESupport.Diagnose.Forms
 
             // Opened even when no controller was set and no file was written, in which case the
             // start fails.
-            OpenBestand(sTempBestand);
+            System.Diagnostics.Process.Start(sTempBestand);
         }
 
         private void ButtonPrinten_Click(object sender, EventArgs e)
@@ -104,23 +104,7 @@ namespace RENSALIN.ESupport.Diagnose.Forms
             if (_v3Controller != null)
                 Logic.Reporting.PrintReport(sTempBestand, _v3Controller, this.rapport1.TextBoxAccuNummer1.Text, this.rapport2.TextBoxOpmerkingen.Text);
 
-            OpenBestand(sTempBestand);
-        }
-
-        /// <summary>
-        /// Mono starts a document by trying to run it and, when that fails, gives up before it
-        /// hands the file to the desktop's opener, so there the opener is started by name.
-        /// </summary>
-        private static void OpenBestand(string sBestand)
-        {
-            try
-            {
-                System.Diagnostics.Process.Start(sBestand);
-            }
-            catch (Win32Exception)
-            {
-                System.Diagnostics.Process.Start("xdg-open", sBestand);
-            }
+            System.Diagnostics.Process.Start(sTempBestand);
         }
 
         protected override void Dispose(bool disposing)
