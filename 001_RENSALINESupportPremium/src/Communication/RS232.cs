@@ -457,8 +457,9 @@ namespace RENSALIN.ESupport.Premium.Communication
 			{
 				SendSilent( FLUSH_STRING );
 				// Discards whatever is buffered after the flush command so later reads start
-				// clean.
-				_SerialPort.ReadExisting();
+				// clean. Mono's ReadExisting throws TimeoutException on an empty buffer.
+				if ( _SerialPort.BytesToRead > 0 )
+					_SerialPort.ReadExisting();
 			}	
 		}
 
