@@ -171,10 +171,7 @@ namespace RENSALIN.ESupport.Premium.Forms
                 ButtonWegschrijven.Enabled = _Connected;
 
                 // Only programs not marked read-only can be deleted.
-                if (!_CurrentProgram.AlleenLezen)
-                {
-                    ButtonProgrammaVerwijderen.Enabled = true;
-                }
+                ButtonProgrammaVerwijderen.Enabled = !_CurrentProgram.AlleenLezen;
             }
             else
             {
