@@ -2084,7 +2084,7 @@ namespace RENSALIN.ESupport.Premium.Forms
        string fileName = AppDomain.CurrentDomain.BaseDirectory + "\\Temp\\" + TextBoxFrameNummer.Text + ".pdf";
        if (System.IO.File.Exists(fileName))
        {
-         System.IO.File.Decrypt(fileName);
+         System.IO.File.Delete(fileName);
        }
 
        Microsoft.Reporting.WinForms.Warning[] warnings;
