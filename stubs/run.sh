@@ -42,10 +42,13 @@ if [ "${BIKE_INNER:-}" = 1 ]; then
     mount --move "$dev" /dev || exit 1
     unset BIKE_INNER BIKE_TMP BIKE_PORT
     export LD_PRELOAD=$stubs/tiocm_shim.so:$stubs/opener_shim.so${LD_PRELOAD:+:$LD_PRELOAD}
-    export MONO_IOMAP=all PATH=$stubs/bin:$PATH
+    export MONO_IOMAP=all PATH=$stubs/bin:$PATH LD_LIBRARY_PATH=$stubs${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}
     exec xvfb-run -a -s "-screen 0 1280x1024x24" "$@"
 fi
 
+if [ ! -e "$stubs/libmapi32.so" ] || [ "$stubs/mapi32.c" -nt "$stubs/libmapi32.so" ]; then
+    gcc -shared -fPIC -O2 -o "$stubs/libmapi32.so" "$stubs/mapi32.c" || exit 1
+fi
 for name in tiocm_shim opener_shim; do
     shim=$stubs/$name.so
     if [ ! -e "$shim" ] || [ "$stubs/$name.c" -nt "$shim" ]; then

@@ -1,3 +1,4 @@
+extern alias Premium;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -6,10 +7,10 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using RENSALIN.ESupport.Premium;
-using RENSALIN.ESupport.Premium.Communication;
-using RENSALIN.ESupport.Premium.Data;
-using RENSALIN.ESupport.Premium.Forms;
+using Premium::RENSALIN.ESupport.Premium;
+using Premium::RENSALIN.ESupport.Premium.Communication;
+using Premium::RENSALIN.ESupport.Premium.Data;
+using Premium::RENSALIN.ESupport.Premium.Forms;
 using Xunit;
 
 namespace ESupport.Tests
@@ -19,7 +20,7 @@ namespace ESupport.Tests
     /// talk to the bike need stubs/run.sh premium. The machine's program store is put aside
     /// during each test and restored afterwards.
     /// </summary>
-    [Collection("Premium store and bike")]
+    [Collection("Bike")]
     public class PremiumProgramsTest : IDisposable
     {
         readonly string _Store = new BikeConfigurations().GetFilename();
@@ -110,7 +111,7 @@ namespace ESupport.Tests
         /// </summary>
         static TorlalixController Bike(string control)
         {
-            File.WriteAllText(Environment.GetEnvironmentVariable("BIKE_CONTROL"), control);
+            File.WriteAllText(Environment.GetEnvironmentVariable("BIKE_CONTROL"), "kind=premium\n" + control);
             TorlalixController controller = new TorlalixController();
             controller.PortName = TorlalixController.GetCorrectPortName(controller);
             controller.Connect();

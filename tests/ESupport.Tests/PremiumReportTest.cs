@@ -1,3 +1,4 @@
+extern alias Premium;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -8,10 +9,10 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
-using RENSALIN.ESupport.Premium;
-using RENSALIN.ESupport.Premium.Communication;
-using RENSALIN.ESupport.Premium.Data;
-using RENSALIN.ESupport.Premium.Forms;
+using Premium::RENSALIN.ESupport.Premium;
+using Premium::RENSALIN.ESupport.Premium.Communication;
+using Premium::RENSALIN.ESupport.Premium.Data;
+using Premium::RENSALIN.ESupport.Premium.Forms;
 using Xunit;
 
 namespace ESupport.Tests
@@ -29,6 +30,7 @@ namespace ESupport.Tests
 
         public PremiumDiagnosis()
         {
+            PremiumReportTest.SetBike("");
             Form.Show();
             Controller = (TorlalixController)typeof(MainForm).GetField("_Controller", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);
             Controller.PortName = TorlalixController.GetCorrectPortName(Controller);
@@ -110,9 +112,9 @@ namespace ESupport.Tests
             return text;
         }
 
-        private static void SetBike(string control)
+        internal static void SetBike(string control)
         {
-            File.WriteAllText(Environment.GetEnvironmentVariable("BIKE_CONTROL"), control);
+            File.WriteAllText(Environment.GetEnvironmentVariable("BIKE_CONTROL"), "kind=premium\n" + control);
         }
 
         [Fact]
