@@ -52,12 +52,10 @@ namespace RENSALIN.ESupport.Premium.Forms
             this.TextBoxProgrammaNaam.Name = "TextBoxProgrammaNaam";
             this.TextBoxProgrammaNaam.Size = new System.Drawing.Size(340, 21);
             this.TextBoxProgrammaNaam.TabIndex = 1;
-            this.TextBoxProgrammaNaam.TextChanged += new System.EventHandler(this.TextBoxProgrammaNaam_TextChanged);
             // 
             // ButtonOk
             // 
             this.ButtonOk.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.ButtonOk.Enabled = false;
             this.ButtonOk.Location = new System.Drawing.Point(160, 90);
             this.ButtonOk.Name = "ButtonOk";
             this.ButtonOk.Size = new System.Drawing.Size(95, 23);
@@ -140,18 +138,6 @@ namespace RENSALIN.ESupport.Premium.Forms
         public string ProgrammaNaam
 		{
 			get { return this.TextBoxProgrammaNaam.Text; }
-		}
-
-		#endregion
-
-		#region EventHandlers
-
-        /// <summary>
-        /// Zonder naam kan niet bevestigd worden
-        /// </summary>
-        private void TextBoxProgrammaNaam_TextChanged(object sender, EventArgs e)
-		{
-			this.ButtonOk.Enabled = this.TextBoxProgrammaNaam.Text != string.Empty;
 		}
 
 		#endregion
