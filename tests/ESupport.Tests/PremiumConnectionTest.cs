@@ -119,6 +119,25 @@ namespace ESupport.Tests
         }
 
         [Fact]
+        public void LogoAndEmailLinkGoToTheDesktopOpener()
+        {
+            string log = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("XDG_OPEN_LOG", log);
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Find<Button>(form, "ButtonLogo").PerformClick();
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(Find<LinkLabel>(form, "LinkLabelEmail"), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+            }
+            for (int i = 0; i < 20 && File.ReadAllLines(log).Length < 2; i++)
+                System.Threading.Thread.Sleep(100);
+            string[] opened = File.ReadAllLines(log);
+            Array.Sort(opened);
+            Assert.Equal(new[] { "xdg-open: http://www.bikeshop.example", "xdg-open: mailto:info@bikeshop.example" }, opened);
+        }
+
+        [Fact]
         public void SchliessenReleasesThePortAndClosesTheWindow()
         {
             Bike("");
