@@ -271,6 +271,8 @@ namespace ESupport.Tests
                 main.Show();
                 main.Controls.Find("ButtonFietsSpecifiekProgramma", true).OfType<Button>().Single().PerformClick();
                 OpenFileDialog dialog = Field<OpenFileDialog>(main, "OpenFileDialog");
+                // Mono's dialog opens the folder it last saw; a folder gone since stops it at Open.
+                dialog.InitialDirectory = Path.GetTempPath();
                 System.Windows.Forms.Timer choose = new System.Windows.Forms.Timer { Interval = 300 };
                 choose.Tick += delegate
                 {
