@@ -51,6 +51,21 @@ namespace ESupport.Tests
                 Application.DoEvents();
         }
 
+        /// <summary>
+        /// Closes each message box as a user presses its OK, and notes its caption.
+        /// </summary>
+        static Timer AnswerMessageBoxes(Form form, List<string> captions)
+        {
+            Timer closer = new Timer { Interval = 200 };
+            closer.Tick += delegate
+            {
+                foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
+                    if (open != form && !(open is FormProgress) && open.Visible && open.Enabled) { captions.Add(open.Text); open.Close(); }
+            };
+            closer.Start();
+            return closer;
+        }
+
         static void AssertBikeShown(MainForm form)
         {
             PanelVerbinding panel = Field<PanelVerbinding>(form, "_PanelVerbinding");
@@ -74,21 +89,44 @@ namespace ESupport.Tests
         }
 
         [Fact]
-        public void TrennenResetsAndVerbindenSearchesAgain()
+        public void AfterARefusedBikeTheWindowIsUsableAndVerbindenFindsTheNextBike()
+        {
+            Bike("firmware=www.torlalix.de 03 07 TESTVERSION");
+            List<string> captions = new List<string>();
+            using (MainForm form = new MainForm())
+            using (AnswerMessageBoxes(form, captions))
+            {
+                form.Show();
+                Assert.Equal(new[] { "", "Fehler!" }, captions.OrderBy(c => c));
+                Assert.True(form.Enabled);
+
+                Bike("");
+                Field<Button>(Field<PanelVerbinding>(form, "_PanelVerbinding"), "ButtonConnect").PerformClick();
+                WaitFor(() => Text(form, "LabelFrameNummer").Length > 0);
+                AssertBikeShown(form);
+            }
+        }
+
+        [Fact]
+        public void TrennenResetsAndVerbindenReadsTheNextBike()
         {
             Bike("");
             using (MainForm form = StartAndConnect())
             {
                 PanelVerbinding panel = Field<PanelVerbinding>(form, "_PanelVerbinding");
                 Field<Button>(panel, "ButtonDisconnect").PerformClick();
+                Field<Button>(form, "ButtonVerbinding").PerformClick();
                 Assert.Equal("Verbindungsstatus : nicht verbunden", Text(form, "LabelConnectionStatus"));
                 Assert.Equal("keine Verbindung", Text(panel, "TextBoxConnectionStatus"));
-                Assert.Equal("", Text(panel, "TextBoxFirmware") + Text(panel, "TextBoxFrameNummer") + Text(panel, "TextBoxMotorNaam"));
+                Assert.Equal("", Text(panel, "TextBoxFirmware") + Text(panel, "TextBoxFrameNummer") + Text(panel, "TextBoxMotorNaam") + Text(panel, "TextBoxAccuNummer"));
 
+                Bike("firmware=www.torlalix.de 03 07 HG_Sinus 01-02-2015\nbat74=V3.05\nBFN=UT3-2015-00999");
                 Field<Button>(panel, "ButtonConnect").PerformClick();
                 WaitFor(() => Text(form, "LabelFrameNummer").Length > 0);
                 Field<Button>(form, "ButtonVerbinding").PerformClick();
-                AssertBikeShown(form);
+                Assert.Equal("03 07 HG_Sinus 01-02-2015", Text(panel, "TextBoxFirmware"));
+                Assert.Equal("V3.05", Text(panel, "TextBoxBatteryManagementVersion"));
+                Assert.Equal("UT3-2015-00999", Text(panel, "TextBoxFrameNummer"));
             }
         }
 
@@ -156,18 +194,11 @@ namespace ESupport.Tests
             using (MainForm form = new MainForm())
             {
                 typeof(MainForm).GetMethod("MainForm_Load", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-                string caption = null;
-                Timer closer = new Timer { Interval = 200 };
-                closer.Tick += delegate
-                {
-                    foreach (Form open in new List<Form>(Application.OpenForms.Cast<Form>()))
-                        if (open != form && open.Visible) { caption = open.Text; open.Close(); }
-                };
-                closer.Start();
-                typeof(MainForm).GetMethod("Rapport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
-                closer.Dispose();
+                List<string> captions = new List<string>();
+                using (AnswerMessageBoxes(form, captions))
+                    typeof(MainForm).GetMethod("Rapport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
 
-                Assert.Equal("Fehler", caption);
+                Assert.Equal(new[] { "Fehler" }, captions);
                 Assert.Null(Field<PanelRapport>(form, "_PanelRapport"));
             }
         }

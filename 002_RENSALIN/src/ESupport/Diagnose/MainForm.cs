@@ -415,7 +415,7 @@ namespace RENSALIN.ESupport.Diagnose
 
             _PanelVerbinding.Location = new System.Drawing.Point(0, 0);
             SplitContainer.Panel2.Controls.Add(_PanelVerbinding);
-            if (_v3Controller != null)
+            if (_v3Controller != null && _v3Controller.IsConnected())
                 _PanelVerbinding.Connected(_v3Controller);
 
             this.Cursor = Cursors.Arrow;
@@ -606,8 +606,7 @@ namespace RENSALIN.ESupport.Diagnose
             if (_FormProgress != null)
             {
                 _FormProgress.Visible = false;
-                _FormProgress.Close();
-                _FormProgress.Dispose();
+                _FormProgress.DialogResult = DialogResult.Cancel;
             }
 
             if ((null == _v3Controller) || (!_v3Controller.IsConnected()))
@@ -709,6 +708,7 @@ namespace RENSALIN.ESupport.Diagnose
         {
             LabelConnectionStatus.Text = "Verbindungsstatus : nicht verbunden";
             LabelFrameNummer.Text = string.Empty;
+            _Controller.Clear();
             if (_PanelVerbinding != null) _PanelVerbinding.Disconnected();
             if (_PanelRapport != null)
             {

@@ -292,12 +292,13 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
         }
 
         /// <summary>
-        /// Battery and BMS caches are left as they are.
+        /// The battery status is left as it is.
         /// </summary>
         public void Clear()
         {
             _Firmware = string.Empty;
             _FirmwareRaw = string.Empty;
+            _BmsVersion = string.Empty;
             _ControllerType = ControllerType.None;
         }
 
