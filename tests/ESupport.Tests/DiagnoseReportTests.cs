@@ -24,6 +24,7 @@ namespace ESupport.Tests
             recipe.DrivenDistance.OriginalValue = new long[] { 1210, 614, 200, 2024 };
             v3BatteryData accu = new v3BatteryData();
             accu.CellVoltage1.FullResponse = new List<int> { 0, 99, 'C', 'V', 0x0E, 0xC4, 'm', 'V' };
+            accu.BatteryStatusRegister.FullResponse = new List<int> { 0, 83, 'B', 'S', 0x00, 0xC0 };
             BindingFlags flags = BindingFlags.NonPublic | BindingFlags.Instance;
             typeof(v3Controller).GetField("_Recipe", flags).SetValue(controller, recipe);
             typeof(v3Controller).GetField("_BatteryData", flags).SetValue(controller, accu);
@@ -40,6 +41,8 @@ namespace ESupport.Tests
             Assert.Equal("UT3-0815", Text(rapport.rapport1, "TextBoxFrameNummer"));
             Assert.Equal("2024", Text(rapport.rapport1, "TextBoxAfgelegdeAfstand"));
             Assert.Equal("3780 mV", Text(rapport.rapport2, "TextBoxCellSpanning1"));
+            Control flags = rapport.rapport2.Controls.Find("PanelAccuStatus", true)[0];
+            Assert.NotEqual(Pixels((Bitmap)((PictureBox)flags.Controls[0]).Image), Pixels((Bitmap)((PictureBox)flags.Controls[6]).Image));
         }
 
         [Fact]
