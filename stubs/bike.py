@@ -22,7 +22,7 @@ reset to the defaults of its kind plus these keys:
   cadence=N           pedal cadence in READ lines (negative: backwards; default 0)
   battery=0           no battery: the AT+BMS.. commands answer IR-ERROR
   CODE=VALUE          a bike value as its read command shows it (upper-case code), e.g.
-                      v3 (AT+GPALL): BT=Flyer (another brand), BFN, MT, RID=63, ES=31 numbers..;
+                      v3 (AT+GPALL): BT=Fremdmarke (another brand), BFN, MT, RID=63, ES=31 numbers..;
                       DD holds eco comfort sport (AT+GPALL adds the total as fourth value)
                       premium: FN (AT+GPC); FP KD MC ES CS SS SG MS NL PS BS WC (AT+GPALL);
                       DD HE TE PSC S (AT+GAD, where PSC is shown as PS:)
@@ -74,7 +74,7 @@ COMMON = {'silent': '0', 'brake': '0', 'cadence': '0', 'battery': '1', 'bdm': '0
 
 # Battery values by request number (capacities mAh, voltages mV, temperatures 0.1 degC).
 BATTERY = {28: 8650, 30: 94, 32: 80, 34: 80, 36: 112, 48: 3, 50: 37845, 52: 80, 54: 10800,
-           56: 11600, 60: 14, 64: 36000, 66: 4711, 68: 'AKKUTEC', 70: '36V-11Ah',
+           56: 11600, 60: 14, 64: 36000, 66: 4711, 68: 'MUSTERA', 70: '36V-11Ah',
            72: '15-04-2013', 74: 'V2.13', 80: 0, 82: 0x00C0, 84: 0, 96: -120, 128: 253,
            130: 221, 132: 95, 134: 3300, 136: 3000, 138: 2800, 140: 100, 150: 20815,
            152: 1234, 204: 0, 206: 0, 208: 101, 210: 0, 212: 0}

@@ -10,6 +10,10 @@ using RENSALIN.ESupport.Diagnose.Forms;
 using RENSALIN.ESupport.Diagnose.Logic.Communication;
 using Xunit;
 
+// The tests share one stand-in bike and the machine's program store, and close dialogs by
+// looking at the open forms: they run one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ESupport.Tests
 {
     // E-Support Diagnose against the v3 stand-in bike (tests run under stubs/run.sh).
@@ -164,7 +168,7 @@ namespace ESupport.Tests
         [Theory]
         [InlineData("firmware=www.torlalix.de 03 07 TESTVERSION", new[] { 20, 21 })]
         [InlineData("firmware=www.torlalix.de 03 02 2012-10-01", new[] { 20, 25 })]
-        [InlineData("BT=Flyer", new[] { 20, 40 })]
+        [InlineData("BT=Fremdmarke", new[] { 20, 40 })]
         [InlineData("", new[] { 20, 22 })]
         public void FirmwareAndBikeTypeDecideWhetherTheBikeIsAccepted(string keys, int[] expected)
         {

@@ -77,17 +77,6 @@ namespace ESupport.Tests
         }
 
         [Fact]
-        public void StartOpensTheWindowWithItsController()
-        {
-            using (MainForm form = new MainForm())
-            {
-                form.Show();
-                Assert.True(form.Visible);
-                Assert.False(Controller(form).IsConnected());
-            }
-        }
-
-        [Fact]
         public void VerbindenShowsTheBikeAndTrennenResetsIt()
         {
             Bike("FN=UT-4711\nbat74=V3.01");

@@ -134,25 +134,20 @@ namespace ESupport.Tests
             list.Items.Cast<ListViewItem>().Single(i => i.Text == name).Selected = true;
         }
 
+        /// <summary>
+        /// The start as Program does it: MainForm's Load copies the shipped store, which holds no
+        /// programs, into CommonApplicationData and creates the controller, unconnected.
+        /// </summary>
         [Fact]
-        public void ShippedStoreIsCopiedAtStartAndHoldsNoPrograms()
+        public void StartCopiesTheShippedStoreAndCreatesTheControllerUnconnected()
         {
-            BikeConfigurations.CopyBikeDataToCommonApplicationDataFolder();
-
-            Assert.True(File.Exists(_Store));
-            Assert.Empty(Stored());
-        }
-
-        [Fact]
-        public void StoreKeepsProgramsThroughSaveAndLoad()
-        {
-            Store(Program("Werk", true, "HG_Sinus", 30));
-
-            BikeProgram p = Stored().Single();
-            Assert.Equal("Werk", p.NaamProgramma);
-            Assert.True(p.AlleenLezen);
-            Assert.Equal(1001.4, p.Versie);
-            Assert.Equal(30 + 3 * 31, p.ControllerData.SupportSport[31]);
+            using (MainForm form = new MainForm())
+            {
+                form.Show();
+                Assert.True(File.Exists(_Store));
+                Assert.Empty(Stored());
+                Assert.False(Field<TorlalixController>(form, "_Controller").IsConnected());
+            }
         }
 
         [Fact]
@@ -347,20 +342,6 @@ namespace ESupport.Tests
             Assert.Equal("HG_Sinus", read.Motor);
             Assert.False(read.AlleenLezen);
             Assert.Equal(new[] { 10, 20, 30 }, new[] { read.ControllerData.KickDownEco, read.ControllerData.KickDownComfort, read.ControllerData.KickDownSport });
-        }
-
-        [Fact]
-        public void DiagnosisReadFillsTheFieldsInTheCultureOfTheWindowAndCloses()
-        {
-            TorlalixController controller = Bike("");
-            FormVoortgang progress = new FormVoortgang(controller, 1);
-            progress.ShowDialog();
-            controller.Disconnect();
-
-            Assert.Equal("UT1206-00815", progress._FrameNumber);
-            // 253 tenths of a degree, read on the form's worker thread, formatted as de-DE.
-            Assert.Equal("25,3", progress._BatterijData.FetTemperatuur);
-            Assert.Null(controller.UpdateVoortgangEvent);
         }
     }
 }

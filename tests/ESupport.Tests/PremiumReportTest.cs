@@ -1,6 +1,7 @@
 extern alias Premium;
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -9,6 +10,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using iTextSharp.text.pdf;
+using Microsoft.Reporting.WinForms;
 using Premium::RENSALIN.ESupport.Premium;
 using Premium::RENSALIN.ESupport.Premium.Communication;
 using Premium::RENSALIN.ESupport.Premium.Data;
@@ -208,16 +210,18 @@ namespace ESupport.Tests
         }
 
         [Fact]
-        public void DruckenShowsTheReportWindowWithTheValues()
+        public void DruckenHandsTheReportWindowTheBikesValues()
         {
             _Bike.Click("ButtonPrinten");
 
             Form report = Application.OpenForms.Cast<Form>().Single(f => f is FormReport);
-            string shown = report.Controls.Find("ReportViewerRapport", true)[0].Controls[0].Text;
+            IList<ReportDataSource> sources = ((ReportViewer)report.Controls.Find("ReportViewerRapport", true)[0]).LocalReport.DataSources;
             report.Close();
-            Assert.Contains("UT1206-00815", shown);
-            Assert.Contains("71 %", shown);
-            Assert.Contains("37845", shown);
+            DataRow fiets = ((DataTable)sources.Single(s => s.Name == "BikeReport_FietsData").Value).Rows[0];
+            DataRow accu = ((DataTable)sources.Single(s => s.Name == "BikeReport_BatterijData").Value).Rows[0];
+            Assert.Equal("UT1206-00815", fiets["FrameNummer"]);
+            Assert.Equal("71 %", fiets["MaximumCurrentEco"]);
+            Assert.Equal("37845", accu["PackSpanning"]);
         }
 
         [Fact]

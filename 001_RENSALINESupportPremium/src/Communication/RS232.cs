@@ -457,9 +457,8 @@ namespace RENSALIN.ESupport.Premium.Communication
 			{
 				SendSilent( FLUSH_STRING );
 				// Discards whatever is buffered after the flush command so later reads start
-				// clean. Mono's ReadExisting throws TimeoutException on an empty buffer.
-				if ( _SerialPort.BytesToRead > 0 )
-					_SerialPort.ReadExisting();
+				// clean.
+				_SerialPort.DiscardInBuffer();
 			}	
 		}
 
