@@ -99,6 +99,7 @@ namespace RENSALIN.ESupport.Premium
 					catch (Exception)
 					{
 						MessageBox.Show("Die gespeicherten Fahrradprogramme konnten nicht geöffnet werden.\r\n\r\nStellen Sie sicher dass die entsprechenden Zugriffsrechte dem Windows-Benutzer zugeteilt sind.", "Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
                     }
 					// The open settings panel reloads its list so imported programs appear without
 					// reopening it.
@@ -179,6 +180,10 @@ namespace RENSALIN.ESupport.Premium
 				this.SplitContainer.Panel2.Controls.Clear();
 				this.SplitContainer.Panel2.BackgroundImage = null;
 				this.SplitContainer.Panel2.BackColor = SystemColors.Control;
+				if (this._PanelRapport != null)
+				{
+					this._PanelRapport.Dispose();
+				}
 				this._PanelRapport = new PanelRapport(this._Controller);
 				this._PanelRapport.Location = new Point(0, 0);
 				this.SplitContainer.Panel2.Controls.Add(this._PanelRapport);

@@ -11,6 +11,7 @@ using Premium::RENSALIN.ESupport.Premium;
 using Premium::RENSALIN.ESupport.Premium.Communication;
 using Premium::RENSALIN.ESupport.Premium.Data;
 using Premium::RENSALIN.ESupport.Premium.Forms;
+using Premium::RENSALIN.ESupport.Premium.Logic.Data;
 using Xunit;
 
 namespace ESupport.Tests
@@ -172,6 +173,10 @@ namespace ESupport.Tests
 
                 Field<CheckBox>(panel, "CheckBoxSupportComfort").Checked = false;
                 Assert.Equal(new[] { "Stufe 1", "Stufe 3" }, graph.GraphPane.CurveList.Select(c => c.Label.Text));
+
+                // Eigen's motor allows a gain of 120, so its 150 is pinned there and not at Werk's 90.
+                Select(panel, "Eigen");
+                Assert.Equal(120, Field<TrackBar>(panel, "TrackBarSensorGain").Value);
             }
         }
 
@@ -228,7 +233,10 @@ namespace ESupport.Tests
         [Fact]
         public void CopyMakesAWritableProgramThatAloneCanBeDeleted()
         {
-            Store(Program("Werk", true, "HG_Sinus", 30));
+            BikeProgram werk = Program("Werk", true, "HG_Sinus", 30);
+            werk.ControllerData.PowerStart = 1;
+            werk.ControllerData.BrakeSwitch = 1;
+            Store(werk);
             using (Form window = new Form())
             {
                 PanelFietsSpecifiekProgramma panel = Panel(window);
@@ -241,6 +249,12 @@ namespace ESupport.Tests
                 Assert.False(copy.AlleenLezen);
                 // Offline an HG_Sinus program limits the sensor gain to 90.
                 Assert.Equal(90, copy.ControllerData.SensorGain);
+                Assert.Equal(1, copy.ControllerData.PowerStart);
+                Assert.Equal(1, copy.ControllerData.BrakeSwitch);
+                // The copy's curves are its own: changing one leaves the source unchanged.
+                List<BikeProgram> inPanel = Field<BikeConfigurations>(panel, "_BikePrograms").BikePrograms;
+                inPanel.Single(p => p.NaamProgramma == "Kopie").ControllerData.SetSupportEco(0, 99);
+                Assert.Equal(30, inPanel.Single(p => p.NaamProgramma == "Werk").ControllerData.SupportEco[0]);
 
                 Select(panel, "Kopie");
                 Assert.True(delete.Enabled);
@@ -251,6 +265,19 @@ namespace ESupport.Tests
                 delete.PerformClick();
             }
             Assert.Equal("Werk", Stored().Single().NaamProgramma);
+        }
+
+        [Fact]
+        public void RecipeStoreReadsBackWhatItSaved()
+        {
+            string file = Path.GetTempFileName();
+            RecipesFile saved = new RecipesFile();
+            saved.RecipeConfigurations = new List<RecipeConfiguration> { new RecipeConfiguration { ProgramName = "Stadt", Motor = "HG_Sinus" } };
+            saved.SaveToConfig(file);
+
+            RecipeConfiguration read = RecipesFile.LoadFromConfig(file).RecipeConfigurations.Single();
+            Assert.Equal("Stadt", read.ProgramName);
+            Assert.Equal("HG_Sinus", read.Motor);
         }
 
         [Fact]

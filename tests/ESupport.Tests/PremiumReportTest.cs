@@ -207,6 +207,13 @@ namespace ESupport.Tests
             SetBike(string.Empty);
             AnswerMessageBox(() => _Bike.Click("ButtonRemTest"));
             Assert.Equal("Nicht OK", _Bike.Text("TextBoxRemTest"));
+
+            // A bike that no longer answers is Nicht OK once the time is up.
+            SetBike("silent=1\n");
+            System.Threading.Tasks.Task<bool> silent = System.Threading.Tasks.Task.Run(() => _Bike.Controller.TestBrakeSignal(1));
+            Assert.True(silent.Wait(15000));
+            Assert.False(silent.Result);
+            SetBike(string.Empty);
         }
 
         [Fact]

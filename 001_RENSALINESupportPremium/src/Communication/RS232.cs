@@ -333,11 +333,18 @@ namespace RENSALIN.ESupport.Premium.Communication
 		///=======================================================================================
 		internal void SendSilent( string _SendData )
 		{
-			// Suppresses the DataReceived handler for the write, but _ReadMode is false again as
-			// soon as Send returns.
+			// Suppresses the DataReceived handler for the write; afterwards _ReadMode is as the
+			// caller had it, also when the write throws.
+			bool previousReadMode = _ReadMode;
 			_ReadMode = true;;
-			Send( _SendData );
-			_ReadMode = false;
+			try
+			{
+				Send( _SendData );
+			}
+			finally
+			{
+				_ReadMode = previousReadMode;
+			}
 		}
 
 
@@ -407,9 +414,9 @@ namespace RENSALIN.ESupport.Premium.Communication
 				string	receiveString	= string.Empty;
 				// Maximaal 3 x 200 karakters... dan stop  ( lengte string in de cycle daarom += 1 erna )
 				int i = 0;
-				// Up to three rounds; each round reads until sContinue appears or the text exceeds
-				// 200, 400 or 600 characters. Once the limit or marker is reached, the remaining
-				// rounds return at once.
+				// Up to three rounds; each round reads until sContinue appears, the text exceeds
+				// 200, 400 or 600 characters or a read brings nothing. Once the limit or marker is
+				// reached, the remaining rounds return at once.
 				while ( i < 3 )
 				{
 					while ( !receiveString.Contains( sContinue ) ) // Als er "==" staat stop!
@@ -419,6 +426,7 @@ namespace RENSALIN.ESupport.Premium.Communication
 							break;
 						}
 
+						int    iLength = receiveString.Length;
 						bool   Stop = false;
 						// Alle gegevens ontvangen, hiervoor een Timeout opvangen
 						while ( !Stop )
@@ -431,6 +439,11 @@ namespace RENSALIN.ESupport.Premium.Communication
 							{
 								Stop = true;
 							}
+						}
+						// Niets meer ontvangen: niet langer op sContinue wachten
+						if ( receiveString.Length == iLength )
+						{
+							break;
 						}
 					}
 					i ++;
@@ -479,6 +492,8 @@ namespace RENSALIN.ESupport.Premium.Communication
 			}
 			else
 			{
+				// Read mode keeps the reply for Receive below.
+				_ReadMode = true;
 				SendSilent( FLUSH_STRING );
 				try
 				{
@@ -489,6 +504,10 @@ namespace RENSALIN.ESupport.Premium.Communication
 				catch ( System.TimeoutException )
 				{
 					return false;
+				}
+				finally
+				{
+					_ReadMode = false;
 				}
 				return true;
 			}

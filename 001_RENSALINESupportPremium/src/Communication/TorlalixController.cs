@@ -638,12 +638,16 @@ namespace RENSALIN.ESupport.Premium.Communication
             while (DateTime.Now < dtStop)
             {
                 string sBuffer = ReceiveContinu("BS:");
-                sBuffer = sBuffer.Substring(sBuffer.IndexOf("BS:") + 3);
-                // The value is the text between "BS:" and the next space. A reading without a
-                // space after the value makes Substring throw.
-                sBuffer = sBuffer.Substring(0, sBuffer.IndexOf(SPACE));
+                // The value is the text between "BS:" and the next space. A reading without it
+                // adds nothing.
+                try
+                {
+                    sBuffer = sBuffer.Substring(sBuffer.IndexOf("BS:") + 3);
+                    sBuffer = sBuffer.Substring(0, sBuffer.IndexOf(SPACE));
 
-                sValue += sBuffer;
+                    sValue += sBuffer;
+                }
+                catch (Exception) { }
 
                 if (sValue.Contains("1"))
                 {
@@ -1034,9 +1038,7 @@ namespace RENSALIN.ESupport.Premium.Communication
                     }
                     catch (Exception)
                     {
-                        // An exception on any port ends the whole search, leaving that port
-                        // connected and returning an empty string.
-                        break;
+                        // A port that fails is disconnected below and the next one is tried.
                     }
                     RS232_OK.Disconnect();
                 }

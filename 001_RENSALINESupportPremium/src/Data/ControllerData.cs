@@ -153,9 +153,8 @@ namespace RENSALIN.ESupport.Premium.Data
 
 
 		/// <summary>
-		/// The support arrays are assigned by reference, so the clone shares them with this object
-		/// and a SetSupport call on either changes both. PowerStart and BrakeSwitch are not copied
-		/// and keep their default of 0.
+		/// The support arrays are copied, so a SetSupport call on the clone leaves this object as it
+		/// is.
 		/// </summary>
 		public ControllerData Clone()
 		{
@@ -173,14 +172,16 @@ namespace RENSALIN.ESupport.Premium.Data
 			_Clone.MaximumCurrentComfort		= this.MaximumCurrentComfort;
 			_Clone.MaximumCurrentSport			= this.MaximumCurrentSport;
 			
-			_Clone.SupportEco					= this.SupportEco;
-			_Clone.SupportComfort				= this.SupportComfort;
-			_Clone.SupportSport					= this.SupportSport;
+			_Clone.SupportEco					= (int[])this.SupportEco.Clone();
+			_Clone.SupportComfort				= (int[])this.SupportComfort.Clone();
+			_Clone.SupportSport					= (int[])this.SupportSport.Clone();
 			
 			_Clone.SensorGain					= this.SensorGain;
 			_Clone.MaxSpeed						= this.MaxSpeed;
 			_Clone.WheelCircumfence				= this.WheelCircumfence;
 			_Clone.Trailing						= this.Trailing;
+			_Clone.PowerStart					= this.PowerStart;
+			_Clone.BrakeSwitch					= this.BrakeSwitch;
 			return _Clone;
 		}
 	}

@@ -32,7 +32,7 @@ namespace RENSALIN.ESupport.Premium.Data
 
 			try
 			{
-				Modus = sReadLine.Substring(sReadLine.IndexOf("SR:") + 4, 1);
+				Modus = sReadLine.Substring(sReadLine.IndexOf("SR:")).Substring(4, 1);
 			} 
 			catch (Exception) { }
 
@@ -74,7 +74,7 @@ namespace RENSALIN.ESupport.Premium.Data
 			try
 			{
 				sReadLine = ReadLine;
-				sReadLine = sReadLine.Substring(sReadLine.IndexOf("CS:") + 3);
+				sReadLine = sReadLine.Substring(sReadLine.IndexOf("CS:")).Substring(3);
 				PedalSignal = Logic.SafeConvert.ToInt16(sReadLine.Substring(0, sReadLine.IndexOf(" ")));
 			} 
 			catch (Exception) { }
@@ -91,7 +91,7 @@ namespace RENSALIN.ESupport.Premium.Data
             {
                 sReadLine = ReadLine;
                 sReadLine = sReadLine.Substring(sReadLine.IndexOf("TS:") + 3);
-                ControllerTemperatuur = Logic.SafeConvert.ToFloat(((Logic.SafeConvert.ToInt16(sReadLine.Substring(0, sReadLine.IndexOf(" "))) * 122 / 25) - 500) / 10);
+                ControllerTemperatuur = Logic.SafeConvert.ToFloat(((Logic.SafeConvert.ToInt16(sReadLine.Substring(0, sReadLine.IndexOf(" "))) * 122 / 25f) - 500) / 10);
             }
             catch (Exception) { }
 		}

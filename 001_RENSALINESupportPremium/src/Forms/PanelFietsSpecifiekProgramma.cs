@@ -129,15 +129,9 @@ namespace RENSALIN.ESupport.Premium.Forms
                 if (_CurrentProgram.ControllerData.KickDownSport >= this.TrackBarKickDownSport.Maximum)
                     this.TrackBarKickDownSport.Value = this.TrackBarKickDownSport.Maximum;
 
-                this.TrackBarSensorGain.Value = this.TrackBarSensorGain.Minimum; 
-                if (_CurrentProgram.ControllerData.SensorGain >= this.TrackBarSensorGain.Minimum && _CurrentProgram.ControllerData.SensorGain < this.TrackBarSensorGain.Maximum)
-                    this.TrackBarSensorGain.Value = _CurrentProgram.ControllerData.SensorGain;
-                if (_CurrentProgram.ControllerData.SensorGain >= this.TrackBarSensorGain.Maximum)
-                    this.TrackBarSensorGain.Value = this.TrackBarSensorGain.Maximum;
-
                 // Offline, the sensor gain limit comes from the program's motor name: 90 for
                 // "HG_Sinus", otherwise 120. While connected, Connected() sets it from the
-                // controller instead.
+                // controller instead. The limit is set before the gain is pinned to it.
                 if (!_Controller.IsConnected())
                 {
                     TrackBarSensorGain.Maximum = 120;
@@ -147,6 +141,12 @@ namespace RENSALIN.ESupport.Premium.Forms
                         TrackBarSensorGain.Maximum = 90;
                     }
                 }
+
+                this.TrackBarSensorGain.Value = this.TrackBarSensorGain.Minimum; 
+                if (_CurrentProgram.ControllerData.SensorGain >= this.TrackBarSensorGain.Minimum && _CurrentProgram.ControllerData.SensorGain < this.TrackBarSensorGain.Maximum)
+                    this.TrackBarSensorGain.Value = _CurrentProgram.ControllerData.SensorGain;
+                if (_CurrentProgram.ControllerData.SensorGain >= this.TrackBarSensorGain.Maximum)
+                    this.TrackBarSensorGain.Value = this.TrackBarSensorGain.Maximum;
 
                 // Each support curve is plotted as 32 points with x = index 0..31, so every
                 // Support array must hold at least 32 values or the indexer throws.
@@ -605,6 +605,7 @@ namespace RENSALIN.ESupport.Premium.Forms
                 FormVoortgang formProgress = new FormVoortgang(_Controller, newData);
                 // Modal: returns only when the progress form closes.
                 formProgress.ShowDialog();
+                formProgress.Dispose();
 
                 // Op het apparaat instelling uitlezen dat in het PC-hulpmiddel weggeschreven zijn.
                 // Deze dan vergelijken met de instellingen van dit PC-hulpmiddel.

@@ -411,8 +411,7 @@ namespace RENSALIN.ESupport.Premium.Forms {
         }
 
         /// <summary>
-        /// Runs on the UI thread once the worker ends, whether or not the write raised an
-        /// exception; e.Error is not examined.
+        /// Runs on the UI thread once the worker ends; a write that raised an exception is reported.
         /// </summary>
         void FinishWorker(object o, RunWorkerCompletedEventArgs e) {
             this.Cursor = Cursors.Arrow;
@@ -423,6 +422,9 @@ namespace RENSALIN.ESupport.Premium.Forms {
                 _FormProgress.Close();
                 _FormProgress.Dispose();
             }
+
+            if (e.Error != null)
+                MessageBox.Show("Es konnten nicht alle Daten korrekt übertragen werden!", "Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Error);
          }
             
         public void Connected() {

@@ -96,6 +96,9 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
             //Format everything right
             String _Data = "AT+" + parameter.SetCode + " ";
 
+            // The security code, when present, must be sent before the settings it unlocks.
+            if (!parameter.SecurityCode.Equals(String.Empty)) WriteData(parameter.SecurityCode);
+
             Int32[] _Values;
             Int32 _Value; 
             Double _Double;
@@ -118,9 +121,9 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
                     }
                     else
                     {
-                        // Other versions get one command per element, prefixed with its index, and
-                        // the shared line is cleared so it is not sent again.
-                        for (Int32 _i = 0;_i < _Values.Length;_i++) WriteData(_Data + _i.ToString() + SPACE + _Values[_i].ToString());
+                        // Other versions get one clamped command per element, prefixed with its index,
+                        // and the shared line is cleared so it is not sent again.
+                        for (Int32 _i = 0;_i < _Values.Length;_i++) WriteData(_Data + _i.ToString() + SPACE + Math.Min(Math.Max(_Values[_i], parameter.MinValue), parameter.MaxValue).ToString());
                         _Data = String.Empty;
                     }
                     break;
@@ -131,7 +134,7 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
                     _Double = SafeConvert.ToDouble(parameter.CurrentValue);
                     if (_Double < parameter.MinValue) _Double = parameter.MinValue;
                     if (_Double > parameter.MaxValue) _Double = parameter.MaxValue;
-                    _Data += _Double.ToString();
+                    _Data += _Double.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case BikeParameterType.Integer:
                     _Int = SafeConvert.ToInt16(parameter.CurrentValue);
@@ -148,8 +151,6 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
                     break;
             }
 
-            // The security code, when present, must be sent before the setting it unlocks.
-            if (!parameter.SecurityCode.Equals(String.Empty)) WriteData(parameter.SecurityCode);
             if (_Data != String.Empty) WriteData(_Data);
 
             return;
@@ -349,8 +350,7 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
                         }
                         catch (Exception)
                         {
-                            //We tried
-                            break;
+                            //We tried, disconnect and go on with the next port
                         }
                         _IC.Disconnect();
                     }//if (TestPort(_Port))
@@ -402,13 +402,13 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
                     // three within the time limit is a failure.
                     if (_Good < 3)
                     {
-                        //Parse response into data fields
-                        _Response = _Response.Substring(_Response.IndexOf("PS:") + 3);
-                        _Response = _Response.Substring(_Response.IndexOf("(") + 1);
-                        _Response = _Response.Substring(0, _Response.IndexOf(")"));
-
                         try
                         {
+                            //Parse response into data fields
+                            _Response = _Response.Substring(_Response.IndexOf("PS:") + 3);
+                            _Response = _Response.Substring(_Response.IndexOf("(") + 1);
+                            _Response = _Response.Substring(0, _Response.IndexOf(")"));
+
                             //Validate sensor max strech
                             if (Convert.ToInt16(_Response) < (Convert.ToInt16(_SensorOffset) - 20) || Convert.ToInt16(_Response) > (Convert.ToInt16(_SensorOffset) + 20)) _Good++;
                             //Else bad

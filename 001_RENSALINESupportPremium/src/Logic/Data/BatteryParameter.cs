@@ -124,6 +124,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                 _FullResponse = value;
 
                 _Value = String.Empty;
+                _ResponseLetters = String.Empty;
                 // A unit read from the response replaces the default unit only when the mask holds
                 // unit letters, so the old unit is cleared first.
                 if (_BatteryByteMask.Contains(BatteryByteType.UnitLetter)) _Unit = String.Empty;
@@ -154,8 +155,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                                     }
                                 break;
                             case BatteryByteType.ResponseLetter:
-                                // Response letters are appended on every assignment and never
-                                // cleared, so repeated reads keep adding to them.
+                                // Response letters are collected anew on every assignment.
                                 _ResponseLetters += ((char)_FullResponse[_i]).ToString();
                                 break;
                             case BatteryByteType.Decimal:
@@ -183,7 +183,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                                 // Bits 11-15 give the day, bits 7-10 the month and bits 0-6 the
                                 // year after 2000, counted from the most significant bit; 0x2A6F
                                 // gives 15-04-2021.
-                                _Value = Convert.ToInt32(_Date.Substring(11, 5), 2).ToString().PadLeft(2, '0') + "-" + Convert.ToInt32(_Date.Substring(7, 4), 2).ToString().PadLeft(2, '0') + "-20" + Convert.ToInt32(_Date.Substring(0, 7), 2).ToString();
+                                _Value = Convert.ToInt32(_Date.Substring(11, 5), 2).ToString().PadLeft(2, '0') + "-" + Convert.ToInt32(_Date.Substring(7, 4), 2).ToString().PadLeft(2, '0') + "-20" + Convert.ToInt32(_Date.Substring(0, 7), 2).ToString().PadLeft(2, '0');
                                 break;
                             case BatteryByteType.LowByteAsBinairDecimal:
                                 String _BinairDecimal = Convert.ToString((_FullResponse[_i] + _High), 2).PadLeft(16, '0');

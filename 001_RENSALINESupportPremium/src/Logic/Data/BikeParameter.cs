@@ -249,8 +249,9 @@ namespace RENSALIN.ESupport.Premium.Logic.Data
 						{
 							int[] iValuesOriginal = (int[])_OriginalValue;
 							int[] iValueChanged = (int[])_CurrentValue;
-							// Only the first ArrayLength elements are compared. A shorter array or
-							// a wrong type counts as unchanged.
+							// Only the first ArrayLength elements are compared. Arrays of unequal
+							// length count as changed; a wrong type counts as unchanged.
+							if (iValuesOriginal.Length != iValueChanged.Length) return (true);
 							for (int iIndex = 0; iIndex < _ArrayLength; iIndex++)
 							{
 								if (!iValuesOriginal[iIndex].Equals(iValueChanged[iIndex])) return (true);
@@ -265,7 +266,7 @@ namespace RENSALIN.ESupport.Premium.Logic.Data
 					case BikeParameterType.Double: return (!SafeConvert.ToDouble(_OriginalValue).Equals(SafeConvert.ToDouble(_CurrentValue)));
 					case BikeParameterType.Integer: return (!SafeConvert.ToInt16(_OriginalValue).Equals(SafeConvert.ToInt16(_CurrentValue)));
 					// String values are compared case-sensitively here, unlike in CompareValueTo.
-					case BikeParameterType.String: return (!_OriginalValue.ToString().Equals(_CurrentValue.ToString()));
+					case BikeParameterType.String: return (!Convert.ToString(_OriginalValue).Equals(Convert.ToString(_CurrentValue)));
 					default: return (false);
 				}
 			}

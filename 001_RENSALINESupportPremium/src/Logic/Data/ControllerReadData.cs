@@ -27,9 +27,8 @@ namespace RENSALIN.ESupport.Premium.Logic.Data
             try
             {
                 // Takes the single character four places after "SR:", which skips one separator
-                // character. If "SR:" is missing, IndexOf returns -1 and the read starts at index
-                // 3 instead of failing.
-                Modus = sReadLine.Substring(sReadLine.IndexOf("SR:") + 4, 1);
+                // character. If "SR:" is missing, the read fails and Modus is left as it is.
+                Modus = sReadLine.Substring(sReadLine.IndexOf("SR:")).Substring(4, 1);
             }
             catch (Exception)
             {
@@ -88,7 +87,7 @@ namespace RENSALIN.ESupport.Premium.Logic.Data
                 sReadLine = ReadLine;
                 // The value runs up to the next space, so a value at the very end of the line with
                 // nothing after it throws and is left at 0.
-                sReadLine = sReadLine.Substring(sReadLine.IndexOf("CS:") + 3);
+                sReadLine = sReadLine.Substring(sReadLine.IndexOf("CS:")).Substring(3);
                 PedalSignal = SafeConvert.ToInt16(sReadLine.Substring(0, sReadLine.IndexOf(" ")));
             }
             catch (Exception)

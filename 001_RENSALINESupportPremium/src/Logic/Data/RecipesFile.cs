@@ -106,7 +106,8 @@ namespace RENSALIN.ESupport.Premium.Logic.Data
             XmlSerializer s = new XmlSerializer(typeof(RecipesFile));
             s.Serialize(writer, this);
 
-            string _Buffer = sb.ToString();
+            // Versleuteld wegschrijven, zoals LoadFromConfig het leest
+            string _Buffer = Crypto.Encrypt(sb.ToString());
 
             TextWriter tw = new StreamWriter(_ConfigFile);
             tw.Write(_Buffer);

@@ -468,7 +468,7 @@ namespace RENSALIN.ESupport.Diagnose
 
         /// <summary>
         /// Runs on the UI thread. The data is only loaded into the report for a v4 controller type,
-        /// but the panel is always shown.
+        /// but the panel is always shown; a failed battery read is reported.
         /// </summary>
         private void FinishLoadDataWorker(object o, RunWorkerCompletedEventArgs e)
         {
@@ -485,6 +485,9 @@ namespace RENSALIN.ESupport.Diagnose
                 _FormProgress.Close();
                 _FormProgress.Dispose();
             }
+
+            if (e.Error != null)
+                MessageBox.Show(this, e.Error.Message, "Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         #endregion
@@ -511,12 +514,13 @@ namespace RENSALIN.ESupport.Diagnose
         }
 
         /// <summary>
-        /// Runs on the worker thread. Each call adds another ReportProgressEvent handler, so after
-        /// n attempts each progress report reaches ReportProgress n times.
+        /// Runs on the worker thread. The ReportProgressEvent handler is added once, however many
+        /// attempts are made.
         /// </summary>
         private void StartWorker(object o, DoWorkEventArgs e)
         {
             _DisconnectInProgress = false;
+            _PanelVerbinding.ReportProgressEvent -= new PanelVerbinding.ReportProgressDelegate(ReportProgress);
             _PanelVerbinding.ReportProgressEvent += new PanelVerbinding.ReportProgressDelegate(ReportProgress);
             _PanelVerbinding.Connect();
         }

@@ -356,21 +356,25 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v1
 			Send("READ");
 
 			string sLine = string.Empty;
-			// Lines are read until one starts with "SR:". If no such line ever arrives, this loop
-			// never ends.
-			while (!sLine.StartsWith("SR:"))
+			// Lines are read until one starts with "SR:", for at most 10 seconds.
+			DateTime _Wachttijd = DateTime.Now.AddSeconds(10);
+			while (!sLine.StartsWith("SR:") && DateTime.Now < _Wachttijd)
 			{
 				sLine = ReceiveLine();
 			}
 
 			// The offset is the number in brackets after "PS:". For example, "SR: PS:12 (57)"
-			// gives 57.
-			sLine = sLine.Substring(sLine.IndexOf("PS:") + 3);
+			// gives 57. Without such a line the offset stays as it was.
+			try
+			{
+				sLine = sLine.Substring(sLine.IndexOf("PS:") + 3);
 			
-			sLine = sLine.Substring(sLine.IndexOf("(") + 1);
-			sLine = sLine.Substring(0, sLine.IndexOf(")"));
+				sLine = sLine.Substring(sLine.IndexOf("(") + 1);
+				sLine = sLine.Substring(0, sLine.IndexOf(")"));
 
-			_SensorOffset = SafeConvert.ToInt16(sLine);
+				_SensorOffset = SafeConvert.ToInt16(sLine);
+			}
+			catch (Exception) { }
 
 			Send("STOP");
 			_ReadMode = false;

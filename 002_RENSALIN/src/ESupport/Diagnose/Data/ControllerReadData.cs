@@ -24,9 +24,8 @@ namespace RENSALIN.ESupport.Diagnose.Data
 
             try
             {
-                // One character four positions past "SR:". If "SR:" is missing, IndexOf gives -1
-                // and the character at index 3 is taken.
-                Modus = sReadLine.Substring(sReadLine.IndexOf("SR:") + 4, 1);
+                // One character four positions past "SR:". If "SR:" is missing, the read fails.
+                Modus = sReadLine.Substring(sReadLine.IndexOf("SR:")).Substring(4, 1);
             }
             catch (System.Exception)
             {
@@ -83,7 +82,7 @@ namespace RENSALIN.ESupport.Diagnose.Data
                 sReadLine = ReadLine;
                 // The token must be followed by a space, otherwise Substring throws and the field
                 // keeps 0.
-                sReadLine = sReadLine.Substring(sReadLine.IndexOf("CS:") + 3);
+                sReadLine = sReadLine.Substring(sReadLine.IndexOf("CS:")).Substring(3);
                 PedalSignal = Logic.SafeConvert.ToInt16(sReadLine.Substring(0, sReadLine.IndexOf(" ")));
             }
             catch (System.Exception)
@@ -104,11 +103,10 @@ namespace RENSALIN.ESupport.Diagnose.Data
             {
                 sReadLine = ReadLine;
                 sReadLine = sReadLine.Substring(sReadLine.IndexOf("TS:") + 3);
-                // The raw reading is scaled in integer arithmetic before the float conversion, so
-                // fractions are dropped at each step. Example: raw 200 gives 200*122 = 24400, /25
-                // = 976, -500 = 476, /10 = 47.
+                // The raw reading is scaled in float arithmetic, so fractions are kept. Example:
+                // raw 201 gives 201*122 = 24522, /25 = 980.88, -500 = 480.88, /10 = 48.088.
                 ControllerTemperatuur = Logic.SafeConvert.ToFloat(
-                    (Logic.SafeConvert.ToInt16(sReadLine.Substring(0, sReadLine.IndexOf(" "))) * 122 / 25 - 500) / 10
+                    (Logic.SafeConvert.ToInt16(sReadLine.Substring(0, sReadLine.IndexOf(" "))) * 122 / 25f - 500) / 10
                     );
             }
             catch (System.Exception)

@@ -241,13 +241,21 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
 
         /// <summary>
         /// Suppresses the DataReceived handler during the send so the reply stays in the buffer for
-        /// the caller to read.
+        /// the caller to read. Afterwards read mode is as the caller had it, also when the write
+        /// throws.
         /// </summary>
         internal void SendSilent(string _SendData)
         {
+            bool _PreviousReadMode = _ReadMode;
             _ReadMode = true;
-            Send(_SendData);
-            _ReadMode = false;
+            try
+            {
+                Send(_SendData);
+            }
+            finally
+            {
+                _ReadMode = _PreviousReadMode;
+            }
         }
 
         public void WriteData(string _SendData)
@@ -476,6 +484,8 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
         {
             if (_SerialPort.IsOpen)
             {
+                // Read mode keeps the reply for ReceiveAll below.
+                _ReadMode = true;
                 SendSilent(FLUSH_STRING);
 
                 try
@@ -487,6 +497,10 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                 catch (TimeoutException)
                 {
                     return false;
+                }
+                finally
+                {
+                    _ReadMode = false;
                 }
 
                 return true;
@@ -511,8 +525,15 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
             // consume the line.
             if (!_ReadMode)
             {
-                if (DataReceivedEvent != null)
-                    DataReceivedEvent(_SerialPort.ReadLine());
+                // A line not yet complete stays in the buffer for the next event.
+                try
+                {
+                    if (DataReceivedEvent != null)
+                        DataReceivedEvent(_SerialPort.ReadLine());
+                }
+                catch (TimeoutException)
+                {
+                }
             }
         }
 
@@ -585,9 +606,8 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
 
                 _LogMessageEvent = value;
 
-                // Called without a null check, so assigning null throws here after the old logger
-                // has been told it is closed.
-                _LogMessageEvent(LOG_01 + DateTime.Now.ToString());
+                if (_LogMessageEvent != null)
+                    _LogMessageEvent(LOG_01 + DateTime.Now.ToString());
             }
         }
 

@@ -264,11 +264,12 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                     case BikeParameterType.Array:
                         try
                         {
-                            // Unequal lengths, or a null original and current, throw here and are
-                            // caught as "not changed". Only the first ArrayLength items are
-                            // compared.
+                            // Unequal lengths count as changed. A null original and current throw
+                            // here and are caught as "not changed". Only the first ArrayLength
+                            // items are compared.
                             int[] iOriginalValue = (int[])_OriginalValue;
                             int[] iCurrentValue = (int[])_CurrentValue;
+                            if (iOriginalValue.Length != iCurrentValue.Length) return true;
                             for (int j = 0; j < _ArrayLength; j++)
                             {
                                 if (!iOriginalValue[j].Equals(iCurrentValue[j]))
@@ -291,9 +292,8 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                         // the same Int16 compare equal.
                         return (!(SafeConvert.ToInt16(_OriginalValue).Equals(SafeConvert.ToInt16(_CurrentValue))));
                     case BikeParameterType.String:
-                        // Throws NullReferenceException if the current value is null while the
-                        // original is not.
-                        return (!_OriginalValue.ToString().Equals(_CurrentValue.ToString()));
+                        // A missing value compares as an empty string.
+                        return (!Convert.ToString(_OriginalValue).Equals(Convert.ToString(_CurrentValue)));
                     default:
                         return false;
                 }

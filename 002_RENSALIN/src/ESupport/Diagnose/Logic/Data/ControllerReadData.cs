@@ -26,9 +26,9 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
             try
             {
                 // Takes the single character four positions after "SR:", so one separator
-                // character is expected between the tag and the mode. If "SR:" is absent, IndexOf
-                // gives -1 and the character at index 3 of the line is taken instead.
-                Modus = sReadLine.Substring(sReadLine.IndexOf("SR:") + 4, 1);
+                // character is expected between the tag and the mode. If "SR:" is absent, the read
+                // fails and Modus is left as it is.
+                Modus = sReadLine.Substring(sReadLine.IndexOf("SR:")).Substring(4, 1);
             }
             catch (System.Exception)
             {
@@ -90,7 +90,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                 sReadLine = ReadLine;
                 // The value runs from after the tag up to the next space, so a value at the very
                 // end of the line, with no trailing space, throws and stays 0.
-                sReadLine = sReadLine.Substring(sReadLine.IndexOf("CS:") + 3);
+                sReadLine = sReadLine.Substring(sReadLine.IndexOf("CS:")).Substring(3);
                 PedalSignal = SafeConvert.ToInt16(sReadLine.Substring(0, sReadLine.IndexOf(" ")));
             }
             catch (System.Exception)

@@ -108,7 +108,9 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
             if (!parameter.HasChanged) return; //No changes = no need to write
             if (parameter.IsReadOnly) return;
             string wData = "AT+" + parameter.SetCode + SPACE;
-            
+            // Any security code goes out as its own command ahead of the value commands it unlocks.
+            if (!parameter.SecurityCode.Equals(string.Empty)) WriteData(parameter.SecurityCode);
+
             switch (parameter.ParameterType)
             {
                 case BikeParameterType.Array:
@@ -127,11 +129,11 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                     }
                     else
                     {
-                        // Other types get one unclamped command per element, prefixed by its
+                        // Other types get one clamped command per element, prefixed by its
                         // index: "AT+<SetCode> 0 3", then "AT+<SetCode> 1 7". Clearing wData stops
                         // the final write from sending the bare prefix.
                         for (int i = 0; i < iValues.Length; i++)
-                            WriteData(wData + i.ToString() + SPACE + iValues[i].ToString());
+                            WriteData(wData + i.ToString() + SPACE + Math.Min(Math.Max(iValues[i], parameter.MinValue), parameter.MaxValue).ToString());
                         wData = string.Empty;
                     }
                     break;
@@ -143,7 +145,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                         double tmp = SafeConvert.ToDouble(parameter.CurrentValue);
                         if (tmp < parameter.MinValue) tmp = parameter.MinValue;
                         if (tmp > parameter.MaxValue) tmp = parameter.MaxValue;
-                        wData += tmp.ToString();
+                        wData += tmp.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     }
                 case BikeParameterType.Integer:
@@ -167,8 +169,6 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                         break;
                     }
             }
-            // Any security code goes out as its own command ahead of the value command.
-            if (!parameter.SecurityCode.Equals(string.Empty)) WriteData(parameter.SecurityCode);
             if (wData != string.Empty) WriteData(wData);
         }
 
@@ -403,7 +403,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                         }
                         catch (Exception)
                         {
-                            break;
+                            // A port that fails is disconnected below and the next one is tried.
                         }
                         _Controller.Disconnect();
                     }
@@ -450,11 +450,11 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                 if (sLine.StartsWith("SR:"))
                     if (_Found < 3)
                     {
-                        sLine = sLine.Substring(sLine.IndexOf("PS:") + 3);
-                        sLine = sLine.Substring(sLine.IndexOf("(") + 1);
-                        sLine = sLine.Substring(0, sLine.IndexOf(")"));
                         try
                         {
+                            sLine = sLine.Substring(sLine.IndexOf("PS:") + 3);
+                            sLine = sLine.Substring(sLine.IndexOf("(") + 1);
+                            sLine = sLine.Substring(0, sLine.IndexOf(")"));
                             if (Convert.ToInt16(sLine) < Convert.ToInt16(_SensorOffset) - 20 || Convert.ToInt16(sLine) > Convert.ToInt16(_SensorOffset) + 20)
                                 _Found++;
                         }
