@@ -78,7 +78,7 @@ namespace RENSALIN.ESupport.Premium
 						}
 						// Every imported program is stamped with this fixed version and marked
 						// read-only, overriding whatever the file held.
-						currentBikeProgram.Versie = 1001.4;
+						currentBikeProgram.Versie = BikeProgram.BIKEPROGRAM_VERSIE;
 						currentBikeProgram.AlleenLezen = true;
 						if (foundBikeProgram != null)
 						{

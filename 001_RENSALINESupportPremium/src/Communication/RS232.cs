@@ -336,7 +336,7 @@ namespace RENSALIN.ESupport.Premium.Communication
 			// Suppresses the DataReceived handler for the write; afterwards _ReadMode is as the
 			// caller had it, also when the write throws.
 			bool previousReadMode = _ReadMode;
-			_ReadMode = true;;
+			_ReadMode = true;
 			try
 			{
 				Send( _SendData );

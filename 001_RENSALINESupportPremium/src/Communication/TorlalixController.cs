@@ -329,16 +329,16 @@ namespace RENSALIN.ESupport.Premium.Communication
                     switch (sLine.Substring(0, 2))
                     {
                         case "FP":
-                            int[] iInt = SplitData(3, sLine.Substring(4));
-                            data.FastPedalingEco = iInt[0];
-                            data.FastPedalingComfort = iInt[1];
-                            data.FastPedalingSport = iInt[2];
+                            int[] iIntFastPedaling = SplitData(3, sLine.Substring(4));
+                            data.FastPedalingEco = iIntFastPedaling[0];
+                            data.FastPedalingComfort = iIntFastPedaling[1];
+                            data.FastPedalingSport = iIntFastPedaling[2];
                             break;
                         case "KD":
-                            int[] iInt2 = SplitData(3, sLine.Substring(4));
-                            data.KickDownEco = iInt2[0];
-                            data.KickDownComfort = iInt2[1];
-                            data.KickDownSport = iInt2[2];
+                            int[] iIntKickDown = SplitData(3, sLine.Substring(4));
+                            data.KickDownEco = iIntKickDown[0];
+                            data.KickDownComfort = iIntKickDown[1];
+                            data.KickDownSport = iIntKickDown[2];
                             break;
                         case "ES":
                             // The support curves hold exactly 32 values per mode, matching the
@@ -359,10 +359,10 @@ namespace RENSALIN.ESupport.Premium.Communication
                                 data.SupportSport[iIter] = iIntSport[iIter];
                             break;
                         case "MC":
-                            int[] iInt3 = SplitData(3, sLine.Substring(4));
-                            data.MaximumCurrentEco = iInt3[0];
-                            data.MaximumCurrentComfort = iInt3[1];
-                            data.MaximumCurrentSport = iInt3[2];
+                            int[] iIntMaxCurrent = SplitData(3, sLine.Substring(4));
+                            data.MaximumCurrentEco = iIntMaxCurrent[0];
+                            data.MaximumCurrentComfort = iIntMaxCurrent[1];
+                            data.MaximumCurrentSport = iIntMaxCurrent[2];
                             break;
                         case "SG":
                             data.SensorGain = SafeConvert.ToInt16(sLine.Substring(4));

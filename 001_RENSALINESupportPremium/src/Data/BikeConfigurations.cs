@@ -48,10 +48,10 @@ namespace RENSALIN.ESupport.Premium.Data
 
                 // Deserialize the unencrypted string
                 XmlSerializer serializer = new XmlSerializer(typeof(BikeConfigurations));
-                BikeConfigurations tmpArray = (BikeConfigurations)serializer.Deserialize(stream);
+                BikeConfigurations loadedConfigurations = (BikeConfigurations)serializer.Deserialize(stream);
 
                 // Replaces the whole list; when no file exists the current list is left as it is.
-                BikePrograms = tmpArray.BikePrograms;
+                BikePrograms = loadedConfigurations.BikePrograms;
             }
         }
 
@@ -100,9 +100,7 @@ namespace RENSALIN.ESupport.Premium.Data
 
                 // Deserialize the unencrypted string
                 XmlSerializer serializer = new XmlSerializer(typeof(BikeConfigurations));
-                BikeConfigurations tmpArray = (BikeConfigurations)serializer.Deserialize(stream);
-
-                return tmpArray;
+                return (BikeConfigurations)serializer.Deserialize(stream);
             }
             return null;
         }
@@ -138,7 +136,7 @@ namespace RENSALIN.ESupport.Premium.Data
                     if (File.Exists(commonappdata + filename))
                     {
                         BikeConfigurations bc = BikeConfigurations.LoadFromConfig(commonappdata + filename);
-                        BikeConfigurations bc13 = BikeConfigurations.LoadFromConfig(folder + filenameconfig);
+                        BikeConfigurations bcShipped = BikeConfigurations.LoadFromConfig(folder + filenameconfig);
 
                         // Iterates backwards so that removing an entry does not shift the indexes
                         // still to be visited.
@@ -146,28 +144,28 @@ namespace RENSALIN.ESupport.Premium.Data
                         {
                             // Saved programs below version 1001.4 are dropped before the merge, so
                             // an installed copy with the same name and stamp can take their place.
-                            if (bc.BikePrograms[i].Versie < 1001.4)
+                            if (bc.BikePrograms[i].Versie < BikeProgram.BIKEPROGRAM_VERSIE)
                             {
                                 bc.BikePrograms.Remove(bc.BikePrograms[i]);
                             }
                         }
 
-                        bool found;
-                        foreach (BikeProgram b13 in bc13.BikePrograms)
+                        bool notFound;
+                        foreach (BikeProgram bShipped in bcShipped.BikePrograms)
                         {
-                            // Here found means "not yet present": a shipped program is added only
-                            // when no saved program has the same name and timestamp.
-                            found = true;
+                            // A shipped program is added only when no saved program has the same
+                            // name and timestamp.
+                            notFound = true;
                             foreach (BikeProgram b in bc.BikePrograms)
                             {
-                                if (b13.NaamProgramma.Equals(b.NaamProgramma) && b13.DatumTijdStempel.Equals(b.DatumTijdStempel))
+                                if (bShipped.NaamProgramma.Equals(b.NaamProgramma) && bShipped.DatumTijdStempel.Equals(b.DatumTijdStempel))
                                 {
-                                    found = false;
+                                    notFound = false;
                                 }
                             }
-                            if (found)
+                            if (notFound)
                             {
-                                bc.BikePrograms.Add(b13);
+                                bc.BikePrograms.Add(bShipped);
                             }
                         }
                         // Writes through GetFilename, which is the same shared path bc was loaded

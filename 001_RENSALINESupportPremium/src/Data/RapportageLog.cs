@@ -51,9 +51,7 @@ namespace RENSALIN.ESupport.Premium.Data
 			settings.DtdProcessing = DtdProcessing.Prohibit;
 			settings.XmlResolver = null;
 			XmlSerializer serializer = new XmlSerializer(typeof(RapportageLog));
-			RapportageLog configuration = (RapportageLog)serializer.Deserialize(XmlReader.Create(ms, settings));
-
-			return configuration;
+			return (RapportageLog)serializer.Deserialize(XmlReader.Create(ms, settings));
 		}
 
 		/// <summary>
@@ -64,8 +62,8 @@ namespace RENSALIN.ESupport.Premium.Data
 		{
 			StringBuilder sb = new StringBuilder();
 			XmlWriter xw = XmlWriter.Create(sb);
-			XmlSerializer s = new XmlSerializer(typeof(RapportageLog));
-			s.Serialize(xw, this);
+			XmlSerializer serializer = new XmlSerializer(typeof(RapportageLog));
+			serializer.Serialize(xw, this);
 
 			// The whole serialized XML is encrypted before writing, so the file never holds
 			// readable XML.

@@ -31,8 +31,7 @@ namespace RENSALIN.ESupport.Premium.Data {
                 byte[] _Bytes = new UnicodeEncoding().GetBytes(_ConfigString);
                 MemoryStream _MemoryStream = new MemoryStream(_Bytes);
                 XmlSerializer _XmlSerializer = new XmlSerializer(typeof(WielInstellingenLog));
-                WielInstellingenLog _WielInstellingenLog = (WielInstellingenLog)_XmlSerializer.Deserialize(_MemoryStream);
-                return _WielInstellingenLog;
+                return (WielInstellingenLog)_XmlSerializer.Deserialize(_MemoryStream);
             }
         }
 

@@ -252,20 +252,20 @@ namespace RENSALIN.ESupport.Premium.Forms
         /// </summary>
         private void ButtonProgrammaKopieren_Click(object sender, EventArgs e)
         {
-            Forms.FormFietsProgrammaNaam f = new Forms.FormFietsProgrammaNaam(true);
-            DialogResult response = f.ShowDialog();
+            Forms.FormFietsProgrammaNaam formNaam = new Forms.FormFietsProgrammaNaam(true);
+            DialogResult response = formNaam.ShowDialog();
 
             if (response == DialogResult.OK)
             {
                 BikeProgram newProgram = new BikeProgram();
 
-                newProgram.NaamProgramma = f.ProgrammaNaam;
+                newProgram.NaamProgramma = formNaam.ProgrammaNaam;
                 newProgram.AlleenLezen = false;
                 newProgram.BasisProgramma = _CurrentProgram.BasisProgramma;
                 newProgram.Beschrijving = _CurrentProgram.Beschrijving;
                 newProgram.DatumTijdStempel = DateTime.Now;
                 newProgram.Motor = _CurrentProgram.Motor;
-                newProgram.Versie = 1001.4;
+                newProgram.Versie = BikeProgram.BIKEPROGRAM_VERSIE;
 
                 // Only upper bounds are clamped to the current bar maxima, e.g. SensorGain 120
                 // becomes 90 when the limit is 90. Values below Minimum are kept.
@@ -341,7 +341,7 @@ namespace RENSALIN.ESupport.Premium.Forms
                 newProgram.DatumTijdStempel = DateTime.Now;
                 newProgram.AlleenLezen = false;
                 newProgram.ControllerData = _CurrentProgram.ControllerData.Clone();
-                newProgram.Versie = 1001.4;
+                newProgram.Versie = BikeProgram.BIKEPROGRAM_VERSIE;
 
                 // Slider values come from the number boxes. All other data, including the support
                 // curves, is kept from the source.
@@ -657,7 +657,7 @@ namespace RENSALIN.ESupport.Premium.Forms
 
             this.Cursor = Cursors.WaitCursor;
 
-            ControllerData cData = _Controller.GetControllerData();
+            ControllerData controllerData = _Controller.GetControllerData();
 
             // Read-only programs for the connected motor are searched first, then writable ones.
             // Within a pass the last match in list order wins.
@@ -666,7 +666,7 @@ namespace RENSALIN.ESupport.Premium.Forms
             {
                 if (program.AlleenLezen && program.Motor.Equals(this._Motor))
                 {
-                    if (cData.IsEqualTo(program.ControllerData))
+                    if (controllerData.IsEqualTo(program.ControllerData))
                     {
                         theProgram = program;
                     }
@@ -678,7 +678,7 @@ namespace RENSALIN.ESupport.Premium.Forms
                 {
                     if (!program.AlleenLezen && program.Motor.Equals(this._Motor))
                     {
-                        if (cData.IsEqualTo(program.ControllerData))
+                        if (controllerData.IsEqualTo(program.ControllerData))
                         {
                             theProgram = program;
                         }
@@ -690,7 +690,7 @@ namespace RENSALIN.ESupport.Premium.Forms
             {   
                 foreach (ListViewItem item in ListViewProgrammas.Items)
                 {
-                    if ((BikeProgram)item.Tag == theProgram)
+                    if (item.Tag == theProgram)
                     {
                         item.Font = _BoldFont;
                         item.Selected = true;
@@ -699,21 +699,21 @@ namespace RENSALIN.ESupport.Premium.Forms
             }
             else
             {
-                Forms.FormFietsProgrammaNaam f = new FormFietsProgrammaNaam(false);
-                DialogResult response = f.ShowDialog();
+                Forms.FormFietsProgrammaNaam formNaam = new FormFietsProgrammaNaam(false);
+                DialogResult response = formNaam.ShowDialog();
                 if (response == DialogResult.OK)
                 {
                     BikeProgram newProgram = new BikeProgram();
 
-                    newProgram.NaamProgramma = f.ProgrammaNaam;
+                    newProgram.NaamProgramma = formNaam.ProgrammaNaam;
                     newProgram.Beschrijving = string.Empty;
                     newProgram.Motor = this._Motor;
                     newProgram.DatumTijdStempel = DateTime.Now;
                     newProgram.AlleenLezen = false;
                     // Stores the data object read from the controller itself as the program's
                     // data.
-                    newProgram.ControllerData = cData;
-                    newProgram.Versie = 1001.4;
+                    newProgram.ControllerData = controllerData;
+                    newProgram.Versie = BikeProgram.BIKEPROGRAM_VERSIE;
 
                     _BikePrograms.BikePrograms.Add(newProgram);
                     try
@@ -802,13 +802,13 @@ namespace RENSALIN.ESupport.Premium.Forms
 
             // Same matching as in ButtonUitlezen_Click: read-only programs first, then writable
             // ones, and the motor must equal _Motor.
-            ControllerData fabriek = _Controller.GetControllerData();
+            ControllerData controllerData = _Controller.GetControllerData();
             BikeProgram theProgram = null;
             foreach (BikeProgram program in _BikePrograms.BikePrograms)
             {
                 if (program.AlleenLezen && program.Motor.Equals(this._Motor))
                 {
-                    if (fabriek.IsEqualTo(program.ControllerData))
+                    if (controllerData.IsEqualTo(program.ControllerData))
                     {
                         theProgram = program;
                     }
@@ -820,7 +820,7 @@ namespace RENSALIN.ESupport.Premium.Forms
                 {
                     if (!program.AlleenLezen && program.Motor.Equals(this._Motor))
                     {
-                        if (fabriek.IsEqualTo(program.ControllerData))
+                        if (controllerData.IsEqualTo(program.ControllerData))
                         {
                             theProgram = program;
                         }
@@ -832,7 +832,7 @@ namespace RENSALIN.ESupport.Premium.Forms
             {
                 foreach (ListViewItem item in ListViewProgrammas.Items)
                 {
-                    if ((BikeProgram)item.Tag == theProgram)
+                    if (item.Tag == theProgram)
                     {
                         item.Font = _BoldFont;
                         item.Selected = true;

@@ -2253,8 +2253,7 @@ namespace RENSALIN.ESupport.Premium.Forms
        
        // On old firmware both fields are shown as Ja whatever the stored PowerStart and
        // BrakeSwitch values are.
-       bool vrs3 = this._Controller.IsOldFirmware();
-       if (vrs3)
+       if (this._Controller.IsOldFirmware())
        {
          TextBoxPowerStart.Text = "Ja";
          TextBoxBrakeSwitch.Text = "Ja";
@@ -2274,21 +2273,21 @@ namespace RENSALIN.ESupport.Premium.Forms
 
        // The raw values are converted to decimal here, so the percentage calculation below is done
        // in decimal and not in integer arithmetic.
-       decimal _MaximumCurrentEco = System.Convert.ToDecimal(_ControllerData.MaximumCurrentEco);
-       decimal _MaximumCurrentComfort = System.Convert.ToDecimal(_ControllerData.MaximumCurrentComfort);
-       decimal _MaximumCurrentSport = System.Convert.ToDecimal(_ControllerData.MaximumCurrentSport);
+       decimal maximumCurrentEco = System.Convert.ToDecimal(_ControllerData.MaximumCurrentEco);
+       decimal maximumCurrentComfort = System.Convert.ToDecimal(_ControllerData.MaximumCurrentComfort);
+       decimal maximumCurrentSport = System.Convert.ToDecimal(_ControllerData.MaximumCurrentSport);
 
        // The raw value is shown as a percentage of 17, rounded to whole numbers. For example, 12 /
        // 17 * 100 = 70.588 becomes 71 %. The division is done in decimal, so it does not truncate
        // the way integer division would. Math.Round on a decimal rounds halves to even, so 8.5
        // becomes 8.
-       _MaximumCurrentEco = System.Math.Round((System.Convert.ToDecimal((_MaximumCurrentEco/17) * 100)), 0);
-       _MaximumCurrentComfort = System.Math.Round((System.Convert.ToDecimal((_MaximumCurrentComfort/17) * 100)), 0);
-       _MaximumCurrentSport = System.Math.Round((System.Convert.ToDecimal((_MaximumCurrentSport/17) * 100)), 0);
+       maximumCurrentEco = System.Math.Round((maximumCurrentEco/17) * 100, 0);
+       maximumCurrentComfort = System.Math.Round((maximumCurrentComfort/17) * 100, 0);
+       maximumCurrentSport = System.Math.Round((maximumCurrentSport/17) * 100, 0);
 
-       TextBoxMaximumCurrentEco.Text = _MaximumCurrentEco.ToString() + " %";
-       TextBoxMaximumCurrentComfort.Text = _MaximumCurrentComfort.ToString() + " %";
-       TextBoxMaximumCurrentSport.Text = _MaximumCurrentSport.ToString() + " %";
+       TextBoxMaximumCurrentEco.Text = maximumCurrentEco.ToString() + " %";
+       TextBoxMaximumCurrentComfort.Text = maximumCurrentComfort.ToString() + " %";
+       TextBoxMaximumCurrentSport.Text = maximumCurrentSport.ToString() + " %";
 
        // Fiets programma
        TextBoxFietsProgramma.Text =  string.Empty;
@@ -2305,13 +2304,13 @@ namespace RENSALIN.ESupport.Premium.Forms
            // The motor version is the firmware text before its first space, so the text must
            // contain a space. If it does not, IndexOf returns -1 and Substring throws, which ends
            // up in the catch below.
-           string _CurrentMotorVersion = TextBoxFirmware.Text.Substring(0, TextBoxFirmware.Text.IndexOf(" "));
+           string currentMotorVersion = TextBoxFirmware.Text.Substring(0, TextBoxFirmware.Text.IndexOf(" "));
 
            foreach (BikeProgram item in bikeConfigurations.BikePrograms)
            {
              // The first program whose controller data and motor version both match wins. The
              // break stops later entries from overwriting it.
-             if (_ControllerData.IsEqualTo(item.ControllerData) && item.Motor.Equals(_CurrentMotorVersion))
+             if (_ControllerData.IsEqualTo(item.ControllerData) && item.Motor.Equals(currentMotorVersion))
              {
                TextBoxFietsProgramma.Text = item.NaamProgramma;
                if (item.BasisProgramma != string.Empty)

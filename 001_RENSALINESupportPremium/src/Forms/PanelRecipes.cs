@@ -60,10 +60,10 @@ namespace RENSALIN.ESupport.Premium.Forms {
                            
             // Only programmes whose Motor text equals the firmware motor string exactly are
             // listed, so a case or spacing difference hides a programme.
-            string _Motor = _v1Controller.GetMotorFromFirmware();
+            string motor = _v1Controller.GetMotorFromFirmware();
 
             foreach (RecipeConfiguration recipeConfiguration in _CurrentRecipesFile.RecipeConfigurations) {               
-                if ((recipeConfiguration.ControllerType == ControllerType.v1) && recipeConfiguration.Motor == _Motor) {
+                if ((recipeConfiguration.ControllerType == ControllerType.v1) && recipeConfiguration.Motor == motor) {
                     ListViewItem listViewItem = new ListViewItem();
                     listViewItem.Text = recipeConfiguration.ProgramName;
                     listViewItem.SubItems.Add(recipeConfiguration.Motor);
@@ -93,12 +93,12 @@ namespace RENSALIN.ESupport.Premium.Forms {
 
             // The v3 motor is read from the controller's current recipe as a string so it can be
             // compared with the Motor text stored in each programme.
-            string _Motor = _v3Controller.GetRecipe(false).MotorType.CurrentValue.ToString();
+            string motor = _v3Controller.GetRecipe(false).MotorType.CurrentValue.ToString();
 
             foreach (RecipeConfiguration recipeConfiguration in _CurrentRecipesFile.RecipeConfigurations) {
                 // A v3 controller lists only programmes stored as ControllerType.v4; programmes
                 // tagged v3 are not shown here.
-                if ((recipeConfiguration.ControllerType == ControllerType.v4) && recipeConfiguration.Motor == _Motor) {
+                if ((recipeConfiguration.ControllerType == ControllerType.v4) && recipeConfiguration.Motor == motor) {
                     ListViewItem listViewItem = new ListViewItem();
                     listViewItem.Text = recipeConfiguration.ProgramName;
                     listViewItem.SubItems.Add(recipeConfiguration.Motor);

@@ -274,18 +274,18 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
             Flush();
 
             //Get battery status
-            String _FLE = "IR-ERROR";
+            String _Error = "IR-ERROR";
             Send("AT+BMSW52");
             String _Info = StripOk(ReceiveAll());
             // A failed read gives the literal "IR-ERROR", which is reported as a failure, and the
             // cached status is left unchanged.
-            if (_Info == _FLE) return "fout!";
+            if (_Info == _Error) return "fout!";
             _BatteryStatus = _Info;
 
             //Get version
             Send("AT+BMSS74");
             String _Version = StripOk(ReceiveAll());
-            if (_Version == _FLE) return "fout!";          
+            if (_Version == _Error) return "fout!";          
             _BmsVersion = _Version;
 
             return _Info + "% (" + _Version + ")";
@@ -312,12 +312,12 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
             _ReadMode = true;
             Flush();
             Send("READ");
-            String _R = base.ReceiveLine();
+            String _Line = base.ReceiveLine();
             // The first line may only echo OK for the READ command, so in that case one more line
             // is read to get the data.
-            if (_R.Contains("OK")) _R = base.ReceiveLine();
+            if (_Line.Contains("OK")) _Line = base.ReceiveLine();
             Send("STOPREAD");
-            ControllerReadData _Data = new ControllerReadData(_R);
+            ControllerReadData _Data = new ControllerReadData(_Line);
             _ReadMode = false;
             return _Data;
 
@@ -335,16 +335,16 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
                     if (TestPort(_Port))
                     {
                         //Try to detect Torlalix! 
-                        TorlalixController _IC = new TorlalixController();
+                        TorlalixController _Controller = new TorlalixController();
                         try
                         {
-                            _IC.PortName = _Port;
-                            _IC.Connect();
-                            _IC.SetDebugMode(true);
-                            String _Response = _IC.GetFirmwareVersionRaw(true);
+                            _Controller.PortName = _Port;
+                            _Controller.Connect();
+                            _Controller.SetDebugMode(true);
+                            String _Response = _Controller.GetFirmwareVersionRaw(true);
                             if (_Response.Contains("www.torlalix.de"))
                             {
-                                _IC.Disconnect();
+                                _Controller.Disconnect();
                                 return _Port;
                             }
                         }
@@ -352,7 +352,7 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
                         {
                             //We tried, disconnect and go on with the next port
                         }
-                        _IC.Disconnect();
+                        _Controller.Disconnect();
                     }//if (TestPort(_Port))
                 }//foreach (String _Port in _Ports)
             }
@@ -567,7 +567,7 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
             // two full 1-6 sequences in a row end it with 1.
             Send("POS"); //Must be POS, no READ (little lag)!
 
-            String _M = String.Empty;
+            String _Positions = String.Empty;
             DateTime _LastUpdate = DateTime.Now;
             DateTime _Stop = DateTime.Now.AddSeconds(_Seconds);
                         
@@ -583,14 +583,14 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
                     }
                 }              
 
-                _M += ReceiveExisting();
+                _Positions += ReceiveExisting();
 
-                if (_M.Contains("0") || _M.Contains("7"))
+                if (_Positions.Contains("0") || _Positions.Contains("7"))
                 {
                     _Result = 0;
                     break;
                 }
-                if (_M.Contains("123456123456"))
+                if (_Positions.Contains("123456123456"))
                 {
                     _Result = 1;
                     break;
@@ -598,10 +598,10 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
 
             }//while (DateTime.Now < _Stop)
 
-            _M = _M.Replace("OK", String.Empty);
+            _Positions = _Positions.Replace("OK", String.Empty);
             // Returns -9 when nothing apart from OK arrived; -1 means the time ran out with no
             // answer either way.
-            if (_M.Length == 0) _Result = -9;
+            if (_Positions.Length == 0) _Result = -9;
                         
             Send("STOP");
             _ReadMode = false;
@@ -625,26 +625,26 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication
             Boolean _Stop = false;            
             
             DateTime _Finish = DateTime.Now.AddSeconds(_Seconds);            
-            String _R;
-            ControllerReadData _DC;
+            String _Line;
+            ControllerReadData _ReadData;
             while (DateTime.Now < _Finish)
             {
-                _R = ReceiveLine();
+                _Line = ReceiveLine();
                 //OK comes after STOP command
-                if (_R.Equals("OK")) continue;
+                if (_Line.Equals("OK")) continue;
 
-                _DC = new ControllerReadData(_R);
+                _ReadData = new ControllerReadData(_Line);
                 if (!_Start)
                 {
-                    if (_DC.CurrentAmpere < 0.1) _Start = true;
+                    if (_ReadData.CurrentAmpere < 0.1) _Start = true;
                 }
                 else if (!_Run)
                 {
-                    if (_DC.CurrentAmpere > 0.1) _Run = true;
+                    if (_ReadData.CurrentAmpere > 0.1) _Run = true;
                 }
                 else if (!_Stop)
                 {
-                    if (_DC.CurrentAmpere < 0.1) _Stop = true;                
+                    if (_ReadData.CurrentAmpere < 0.1) _Stop = true;                
                 }
 
                 

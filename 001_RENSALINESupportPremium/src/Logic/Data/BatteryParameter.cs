@@ -197,7 +197,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                                     _BinairSignedInt = _BinairSignedInt.Substring(1);
                                     // The sign bit is dropped and the other 15 bits are taken from
                                     // 32767, so 0xFFFF gives "-0" and 0x8000 gives "-32767".
-                                    _Value = "-" + (32767 - Convert.ToInt16(_BinairSignedInt, 2)).ToString();
+                                    _Value = "-" + (Int16.MaxValue - Convert.ToInt16(_BinairSignedInt, 2)).ToString();
                                 }
                                 else
                                 {
@@ -220,8 +220,8 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                     {
                         case 0x80:
                         case 0x82:
-                            Double _TotalAmpere = SafeConvert.ToDouble(_Value) / 10d;
-                            _Value = _TotalAmpere.ToString();
+                            Double _Temperature = SafeConvert.ToDouble(_Value) / 10d;
+                            _Value = _Temperature.ToString();
                             break;
                     }
                       
@@ -249,8 +249,8 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
                         break;
                     case 0x80:
                     case 0x82:
-                        Double _TotalAmpere = SafeConvert.ToDouble(_Value) / 10d;
-                        _Value = _TotalAmpere.ToString();
+                        Double _Temperature = SafeConvert.ToDouble(_Value) / 10d;
+                        _Value = _Temperature.ToString();
                         break;
                     case 0x81: //Status is a binair value, but can be translated into string without exact definition
                         break;
@@ -314,10 +314,10 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
         /// </summary>
         public String ToFullResponseString()
         {
-            String _RR = String.Empty;
-            foreach (Int32 _R in _FullResponse) _RR = _RR + _R.ToString() + ".";
-            if (_RR.EndsWith(".")) _RR = _RR.Substring(0, _RR.Length - 1);
-            return _RR;
+            String _Result = String.Empty;
+            foreach (Int32 _Byte in _FullResponse) _Result = _Result + _Byte.ToString() + ".";
+            if (_Result.EndsWith(".")) _Result = _Result.Substring(0, _Result.Length - 1);
+            return _Result;
         }
     }
 }

@@ -288,12 +288,12 @@ namespace RENSALIN.ESupport.Premium.Logic.Data
 			switch (_ParameterType)
 			{
 				case BikeParameterType.Array:
-					int[] sValues1 = (int[])_CurrentValue;
-					int[] sValues2 = (int[])param._CurrentValue;
-					if (!sValues1.Length.Equals(sValues2.Length)) return (false);
-					for (int iIndex = 0; iIndex < sValues1.Length; iIndex++)
+					int[] iValues = (int[])_CurrentValue;
+					int[] iParamValues = (int[])param._CurrentValue;
+					if (!iValues.Length.Equals(iParamValues.Length)) return (false);
+					for (int iIndex = 0; iIndex < iValues.Length; iIndex++)
 					{
-						if (!sValues1[iIndex].Equals(sValues2[iIndex])) return (false);
+						if (!iValues[iIndex].Equals(iParamValues[iIndex])) return (false);
 					}
 					return (true);
 				case BikeParameterType.Boolean: return (SafeConvert.ToBoolean(_CurrentValue).Equals(SafeConvert.ToBoolean(param._CurrentValue)));

@@ -67,14 +67,12 @@ namespace RENSALIN.ESupport.Premium.Logic.Data
             // Lees de XML te backen van de versleutelde XML file
             byte[] _Bytes = new UnicodeEncoding().GetBytes(_Buffer);
             MemoryStream ms = new MemoryStream(_Bytes);
-            XmlSerializer s = new XmlSerializer(typeof(RecipesFile));
+            XmlSerializer serializer = new XmlSerializer(typeof(RecipesFile));
             XmlReaderSettings readerSettings = new XmlReaderSettings();
             readerSettings.DtdProcessing = DtdProcessing.Prohibit;
             readerSettings.XmlResolver = null;
             XmlReader reader = XmlReader.Create(ms, readerSettings);
-            RecipesFile _RecipesFile = (RecipesFile)s.Deserialize(reader);
-
-            return _RecipesFile;
+            return (RecipesFile)serializer.Deserialize(reader);
         }
 
         /// <summary>
@@ -103,8 +101,8 @@ namespace RENSALIN.ESupport.Premium.Logic.Data
             settings.Indent = true;
             XmlWriter writer = XmlWriter.Create(sb, settings);
 
-            XmlSerializer s = new XmlSerializer(typeof(RecipesFile));
-            s.Serialize(writer, this);
+            XmlSerializer serializer = new XmlSerializer(typeof(RecipesFile));
+            serializer.Serialize(writer, this);
 
             // Versleuteld wegschrijven, zoals LoadFromConfig het leest
             string _Buffer = Crypto.Encrypt(sb.ToString());

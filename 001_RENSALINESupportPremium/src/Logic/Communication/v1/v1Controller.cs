@@ -53,33 +53,33 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v1
 						// Lines of one character or less carry no code, so they are skipped.
 						if (sLine.Length > 1)
 						{
-							string sP = string.Empty;
-							// sP is always four characters long. A code with a colon in third
+							string sLineCode = string.Empty;
+							// sLineCode is always four characters long. A code with a colon in third
 							// place, such as "AB:1", becomes "AB: ". Shorter lines are padded with
 							// spaces, so "A:" becomes "A:  ".
 							if (sLine.Length > 3)
 							{
-								sP = sLine.Substring(0, 4);
-								if (sP[2].Equals(':'))
+								sLineCode = sLine.Substring(0, 4);
+								if (sLineCode[2].Equals(':'))
 								{
-									sP = sP.Substring(0, 3) + " ";
+									sLineCode = sLineCode.Substring(0, 3) + " ";
 								}
 							}
 							else
 							{
-								sP = sLine;
-								if (sP[1].Equals(':'))
+								sLineCode = sLine;
+								if (sLineCode[1].Equals(':'))
 								{
-									sP = sP.Substring(0, 2) + "  ";
+									sLineCode = sLineCode.Substring(0, 2) + "  ";
 								}
 
-								if (sP[2].Equals(':'))
+								if (sLineCode[2].Equals(':'))
 								{
-									sP = sP.Substring(0, 3) + " ";
+									sLineCode = sLineCode.Substring(0, 3) + " ";
 								}
 
-								sP += "    ";
-								sP = sP.Substring(0, 4);
+								sLineCode += "    ";
+								sLineCode = sLineCode.Substring(0, 4);
 							}
 							foreach (BikeParameter bp in _Recipe.Parameters)
 							{
@@ -87,9 +87,9 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v1
 								// with its colon, a code of four or more characters can match by
 								// prefix, or an indexed code such as "XY[2" can match a line whose
 								// prefix is "XY:".
-								if ((sP.StartsWith(bp.GetCode + ":") && bp.GetCode.Length < 4) ||
-									(sP.StartsWith(bp.GetCode) && bp.GetCode.Length > 3) ||
-									(bp.GetCode + "[").StartsWith(sP.Replace(":", "[").Trim()))
+								if ((sLineCode.StartsWith(bp.GetCode + ":") && bp.GetCode.Length < 4) ||
+									(sLineCode.StartsWith(bp.GetCode) && bp.GetCode.Length > 3) ||
+									(bp.GetCode + "[").StartsWith(sLineCode.Replace(":", "[").Trim()))
 								{
 									switch (bp.ParameterType)
 									{
@@ -102,7 +102,7 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v1
 												// Only one digit of the index is read, so indexed
 												// codes can only address elements 0 to 9.
 												int iIndex = SafeConvert.ToInt16(bp.GetCode.Substring(bp.GetCode.IndexOf("[") + 1, 1));
-												bp.OriginalValue = SplitData(bp.ArrayLength, sLine.Substring(sP.Length).Trim())[iIndex];
+												bp.OriginalValue = SplitData(bp.ArrayLength, sLine.Substring(sLineCode.Length).Trim())[iIndex];
 											}
 											else
 											{
@@ -129,7 +129,7 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v1
 											if (bp.GetCode.Contains("["))
 											{
 												int iIndex = SafeConvert.ToInt16(bp.GetCode.Substring(bp.GetCode.IndexOf("[") + 1, 1));
-												bp.OriginalValue = SplitData(bp.ArrayLength, sLine.Substring(sP.Length).Trim())[iIndex];
+												bp.OriginalValue = SplitData(bp.ArrayLength, sLine.Substring(sLineCode.Length).Trim())[iIndex];
 												if (SafeConvert.ToInt16(bp.OriginalValue) > bp.MaxValue) bp.OriginalValue = bp.MaxValue;
 												if (SafeConvert.ToInt16(bp.OriginalValue) < bp.MinValue) bp.OriginalValue = bp.MinValue;
 											}
@@ -304,13 +304,13 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v1
 		{
 			// The raw version string is compared in upper case, so the listed entries must also be
 			// written in upper case.
-			string s = GetFirmwareVersionRaw(false).ToUpper();
+			string sFirmware = GetFirmwareVersionRaw(false).ToUpper();
 
 			if (UpdateVoortgangEvent != null) UpdateVoortgangEvent();
 
 			// Hier staan alle Firmware Versies bij welke al beschikbaar zijn bij Torlalix maar waarvan de opdracht SCODE 3110 nog niet kan worden uitgelezen
 			// waardoor het Sensor Offset en Messurement Board test procedure moet worden overgeslagen
-			switch (s)
+			switch (sFirmware)
 			{
 				case "WWW.TORLALIX.DE SLIM/NF/CHRISTALLITE P1-4 V201 20-OKT-11":
 				case "WWW.TORLALIX.DE CUBE/THUN/BAFANG P1-4 V2.42 06-OKT-11":

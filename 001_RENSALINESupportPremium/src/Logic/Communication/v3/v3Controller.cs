@@ -37,66 +37,66 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v3
                 _ReadMode = true;
                 base.Flush();
                 base.Send("AT+GPALL");
-                string s = base.ReceiveAll();
+                string sData = base.ReceiveAll();
                 // The reply is split on carriage returns. Each line's failure is swallowed, so one
                 // malformed line drops only that parameter.
-                while (s.Contains("\r"))
+                while (sData.Contains("\r"))
                 {
                     try
                     {
                         // The five trailing spaces guarantee that Substring(0, 5) below cannot run
                         // past the end. For example, "SO:12" becomes "SO:12     ".
-                        string sResponse1 = s.Substring(0, s.IndexOf("\r")).Replace("\0", string.Empty).Replace("_", " ") + "     ";
-                        s = s.Substring(s.IndexOf("\r") + 1);
+                        string sLine = sData.Substring(0, sData.IndexOf("\r")).Replace("\0", string.Empty).Replace("_", " ") + "     ";
+                        sData = sData.Substring(sData.IndexOf("\r") + 1);
 
-                        if (sResponse1.Length > 1)
+                        if (sLine.Length > 1)
                         {
-                            string sResponse = string.Empty;
+                            string sLineCode = string.Empty;
                             // The code prefix is normalised to a 5-character key padded after the
                             // colon: "ABCD:x" gives "ABCD:", and "SO:12" gives "SO:  ". The
                             // index-2 check runs last, so it wins.
-                            if (sResponse1.Length > 3)
+                            if (sLine.Length > 3)
                             {
-                                sResponse = sResponse1.Substring(0, 5);
-                                if (sResponse[3].Equals(':'))
+                                sLineCode = sLine.Substring(0, 5);
+                                if (sLineCode[3].Equals(':'))
                                 {
-                                    sResponse = sResponse.Substring(0, 4) + " ";
+                                    sLineCode = sLineCode.Substring(0, 4) + " ";
                                 }
-                                if (sResponse[2].Equals(':'))
+                                if (sLineCode[2].Equals(':'))
                                 {
-                                    sResponse = sResponse.Substring(0, 3) + "  ";
+                                    sLineCode = sLineCode.Substring(0, 3) + "  ";
                                 }
                             }
                             else
                             {
-                                sResponse = sResponse1;
-                                if (sResponse[1].Equals(':'))
+                                sLineCode = sLine;
+                                if (sLineCode[1].Equals(':'))
                                 {
-                                    sResponse = sResponse.Substring(0, 2) + "   ";
+                                    sLineCode = sLineCode.Substring(0, 2) + "   ";
                                 }
-                                if (sResponse[2].Equals(':'))
+                                if (sLineCode[2].Equals(':'))
                                 {
-                                    sResponse = sResponse.Substring(0, 3) + "  ";
+                                    sLineCode = sLineCode.Substring(0, 3) + "  ";
                                 }
-                                if (sResponse[3].Equals(':'))
+                                if (sLineCode[3].Equals(':'))
                                 {
-                                    sResponse = sResponse.Substring(0, 4) + " ";
+                                    sLineCode = sLineCode.Substring(0, 4) + " ";
                                 }
-                                sResponse += "    ";
-                                sResponse = sResponse.Substring(0, 5);
+                                sLineCode += "    ";
+                                sLineCode = sLineCode.Substring(0, 5);
                             }
 
                             // The frame number and sensor offset are handled before the generic
                             // loop. The offset is also cached in _SensorOffset for the calibration
                             // test.
-                            if (sResponse.StartsWith("BFN: "))
+                            if (sLineCode.StartsWith("BFN: "))
                             {
-                                _Recipe.BikeFramenumber.OriginalValue = sResponse1.Substring(4).Trim();
+                                _Recipe.BikeFramenumber.OriginalValue = sLine.Substring(4).Trim();
                                 if (UpdateFrameNumberEvent != null) UpdateFrameNumberEvent(_Recipe.BikeFramenumber.CurrentValue.ToString());
                             }
-                            else if (sResponse.StartsWith("SO:  "))
+                            else if (sLineCode.StartsWith("SO:  "))
                             {
-                                _Recipe.SensorOffset.OriginalValue = SafeConvert.ToInt16(sResponse1.Substring(_Recipe.SensorOffset.GetCode.Length + 1));
+                                _Recipe.SensorOffset.OriginalValue = SafeConvert.ToInt16(sLine.Substring(_Recipe.SensorOffset.GetCode.Length + 1));
                                 _SensorOffset=SafeConvert.ToInt16(_Recipe.SensorOffset.OriginalValue);
                             }
                             else foreach (RENSALIN.ESupport.Premium.Logic.Data.BikeParameter bp in _Recipe.Parameters)
@@ -104,15 +104,15 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v3
                                     // A code matches as "XX: ", as a 4-letter code followed by a
                                     // colon, or exactly. The first matching parameter wins, which
                                     // is why the inner loop breaks.
-                                    if (sResponse.StartsWith(bp.GetCode +": ") || (sResponse.StartsWith(bp.GetCode) && bp.GetCode.Length == 4 && sResponse[4].Equals(':')) || sResponse.Equals(bp.GetCode))
+                                    if (sLineCode.StartsWith(bp.GetCode +": ") || (sLineCode.StartsWith(bp.GetCode) && bp.GetCode.Length == 4 && sLineCode[4].Equals(':')) || sLineCode.Equals(bp.GetCode))
                                     {
                                         switch (bp.ParameterType)
                                         {
                                             case BikeParameterType.String:
-                                                bp.OriginalValue = sResponse1.Substring(bp.GetCode.Length + 1).Trim();
+                                                bp.OriginalValue = sLine.Substring(bp.GetCode.Length + 1).Trim();
                                                 break;
                                             case BikeParameterType.Integer:
-                                                bp.OriginalValue = SafeConvert.ToInt16(sResponse1.Substring(bp.GetCode.Length + 1));
+                                                bp.OriginalValue = SafeConvert.ToInt16(sLine.Substring(bp.GetCode.Length + 1));
                                                 // Numeric values read from the controller are
                                                 // clamped into MinValue..MaxValue. For example, a
                                                 // reading of 900 with MaxValue 600 is stored as 600.
@@ -120,15 +120,15 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v3
                                                 if (SafeConvert.ToInt16(bp.OriginalValue) < bp.MinValue) bp.OriginalValue = bp.MinValue;
                                                 break;
                                             case BikeParameterType.Double:
-                                                bp.OriginalValue = SafeConvert.ToDouble(sResponse1.Substring(bp.GetCode.Length + 1));
+                                                bp.OriginalValue = SafeConvert.ToDouble(sLine.Substring(bp.GetCode.Length + 1));
                                                 if (SafeConvert.ToDouble(bp.OriginalValue) > bp.MaxValue) bp.OriginalValue = bp.MaxValue;
                                                 if (SafeConvert.ToDouble(bp.OriginalValue) < bp.MinValue) bp.OriginalValue = bp.MinValue;
                                                 break;
                                             case BikeParameterType.Boolean:
-                                                bp.OriginalValue = SafeConvert.ToBoolean(sResponse1.Substring(bp.GetCode.Length + 1).Trim());
+                                                bp.OriginalValue = SafeConvert.ToBoolean(sLine.Substring(bp.GetCode.Length + 1).Trim());
                                                 break;
                                             case BikeParameterType.Array:
-                                                bp.OriginalValue = this.SplitData(bp.ArrayLength, sResponse1.Substring(bp.GetCode.Length + 1).Trim());
+                                                bp.OriginalValue = this.SplitData(bp.ArrayLength, sLine.Substring(bp.GetCode.Length + 1).Trim());
                                                 break;
                                         }
                                         break;
@@ -304,12 +304,12 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v3
 
         public override int GetBatteryStatus()
         {
-            Data.BatteryParameter bpCurrent = new RENSALIN.ESupport.Premium.Logic.Data.v3.v3BatteryData().BatteryStatus;
-            if (_BatteryData != null) bpCurrent = _BatteryData.BatteryStatus;
+            Data.BatteryParameter bpStatus = new RENSALIN.ESupport.Premium.Logic.Data.v3.v3BatteryData().BatteryStatus;
+            if (_BatteryData != null) bpStatus = _BatteryData.BatteryStatus;
 
-            SendBatteryData(bpCurrent);
-            bpCurrent.FullResponse = this.ReceiveBytes(bpCurrent.TotalBytes);
-            return SafeConvert.ToInt16(bpCurrent.Value);
+            SendBatteryData(bpStatus);
+            bpStatus.FullResponse = this.ReceiveBytes(bpStatus.TotalBytes);
+            return SafeConvert.ToInt16(bpStatus.Value);
         }
 
         public override string GetBatterySerialNumber()
@@ -324,12 +324,12 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v3
 
         public int GetBatteryCapacity()
         {
-            Data.BatteryParameter bpCurrent = new RENSALIN.ESupport.Premium.Logic.Data.v3.v3BatteryData().RemainingCapacity;
-            if (_BatteryData != null) bpCurrent = _BatteryData.RemainingCapacity;
+            Data.BatteryParameter bpCapacity = new RENSALIN.ESupport.Premium.Logic.Data.v3.v3BatteryData().RemainingCapacity;
+            if (_BatteryData != null) bpCapacity = _BatteryData.RemainingCapacity;
 
-            SendBatteryData(bpCurrent);
-            bpCurrent.FullResponse = this.ReceiveBytes(bpCurrent.TotalBytes);
-            return SafeConvert.ToInt16(bpCurrent.Value);
+            SendBatteryData(bpCapacity);
+            bpCapacity.FullResponse = this.ReceiveBytes(bpCapacity.TotalBytes);
+            return SafeConvert.ToInt16(bpCapacity.Value);
         }
 
         #endregion
@@ -349,17 +349,17 @@ namespace RENSALIN.ESupport.Premium.Logic.Communication.v3
             base.Send("AT+GBDM");
             // The reply may arrive late, so the code reads twice, then resends once. If "BDM:"
             // never appears, the raw text goes to ToBoolean.
-            string s = base.ReceiveExisting();
-            if (!s.Contains("BDM:")) s = base.ReceiveExisting();
-            if (!s.Contains("BDM:"))
+            string sResponse = base.ReceiveExisting();
+            if (!sResponse.Contains("BDM:")) sResponse = base.ReceiveExisting();
+            if (!sResponse.Contains("BDM:"))
             {
                 base.Send("AT+GBDM");
-                s = base.ReceiveExisting();
+                sResponse = base.ReceiveExisting();
             }
-            if (s.Contains("BDM:"))
-                s = s.Substring(s.IndexOf("BDM:") + 4, 1);
+            if (sResponse.Contains("BDM:"))
+                sResponse = sResponse.Substring(sResponse.IndexOf("BDM:") + 4, 1);
             base._ReadMode = false;
-            return SafeConvert.ToBoolean(s);
+            return SafeConvert.ToBoolean(sResponse);
         }
 
 

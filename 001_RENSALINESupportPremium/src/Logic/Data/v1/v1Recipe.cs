@@ -89,12 +89,12 @@ namespace RENSALIN.ESupport.Premium.Logic.Data.v1
                             // are set.
                             switch (bikeParameterMain.ParameterType) {
                                 case BikeParameterType.Array:
-                                    int[] arrInt1 = (int[])bikeParameterMain.CurrentValue;
-                                    int[] arrInt2 = (int[])bikeParameterOther.CurrentValue;
+                                    int[] arrIntMain = (int[])bikeParameterMain.CurrentValue;
+                                    int[] arrIntOther = (int[])bikeParameterOther.CurrentValue;
                                     // Compares only the first ArrayLength entries; a shorter array
                                     // on either side throws rather than returning false.
                                     for (int i = 0; i < bikeParameterMain.ArrayLength; i++) {
-                                        if ( ! arrInt1[i].Equals(arrInt2[i])) {
+                                        if ( ! arrIntMain[i].Equals(arrIntOther[i])) {
                                             return false;
                                         }
                                     }

@@ -14,9 +14,9 @@ namespace RENSALIN.EBikeConnect.PelveVan.Logic
         /// </summary>
         public static int GetNrOffWorkingDays(DateTime from, DateTime to)
         {
-            int calcBusinessDays = (int)((to - from).TotalDays);
+            int totalDays = (int)((to - from).TotalDays);
 
-            return Enumerable.Range(1, calcBusinessDays)
+            return Enumerable.Range(1, totalDays)
                               .Select(x => from.AddDays(x))
                               .Count(x => x.DayOfWeek != DayOfWeek.Saturday &&
                                           x.DayOfWeek != DayOfWeek.Sunday);
