@@ -320,16 +320,16 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data
             {
                 case BikeParameterType.Array:
                     int[] iValueList = (int[])_CurrentValue;
-                    int[] iValueList2 = (int[])param._CurrentValue;
+                    int[] iOtherValueList = (int[])param._CurrentValue;
 
                     // Arrays of different length are unequal; equal length is compared element by
                     // element.
-                    if (!iValueList.Length.Equals(iValueList2.Length))
+                    if (!iValueList.Length.Equals(iOtherValueList.Length))
                         return false;
 
                     for (int i = 0; i < iValueList.Length; i++)
                     {
-                        if (!iValueList[i].Equals(iValueList2[i]))
+                        if (!iValueList[i].Equals(iOtherValueList[i]))
                         {
                             return false;
                         }

@@ -46,10 +46,10 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication.v3
                 base.Flush();
                 base.Send("AT+GPALL");
 
-                String line = base.ReceiveAll();
+                String sReply = base.ReceiveAll();
 
                 // split into data and put in recipe
-                while (line.Contains("\r"))
+                while (sReply.Contains("\r"))
                 {
                     String sLine;
                     String sLineCode;
@@ -60,8 +60,8 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication.v3
                         // NUL bytes are stripped, underscores become spaces, and five spaces are
                         // appended, so the five-character code slice below never runs past the end
                         // of a short line.
-                        sLine = line.Substring(0, line.IndexOf("\r")).Replace("\0", string.Empty).Replace("_", " ") + "     ";
-                        line = line.Substring(line.IndexOf("\r") + 1);
+                        sLine = sReply.Substring(0, sReply.IndexOf("\r")).Replace("\0", string.Empty).Replace("_", " ") + "     ";
+                        sReply = sReply.Substring(sReply.IndexOf("\r") + 1);
                         // Because of the padding, every line is at least five characters long, so
                         // this check and the one below always pass and the else branch is never
                         // reached.

@@ -195,11 +195,11 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Data.v3
                             // 0.
                             int[] iValue = new int[param.ArrayLength];
                             int i = 0;
-                            foreach (XmlNode node2 in node)
+                            foreach (XmlNode childNode in node)
                             {
                                 // Convert.ToInt16 limits each element to -32768..32767; anything
                                 // outside that range, or non-numeric text, throws.
-                                iValue[i] = System.Convert.ToInt16(node2.InnerText);
+                                iValue[i] = System.Convert.ToInt16(childNode.InnerText);
                                 i++;
                             }
 

@@ -142,19 +142,19 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                     break;
                 case BikeParameterType.Double:
                     {
-                        double tmp = SafeConvert.ToDouble(parameter.CurrentValue);
-                        if (tmp < parameter.MinValue) tmp = parameter.MinValue;
-                        if (tmp > parameter.MaxValue) tmp = parameter.MaxValue;
-                        wData += tmp.ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        double dValue = SafeConvert.ToDouble(parameter.CurrentValue);
+                        if (dValue < parameter.MinValue) dValue = parameter.MinValue;
+                        if (dValue > parameter.MaxValue) dValue = parameter.MaxValue;
+                        wData += dValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                         break;
                     }
                 case BikeParameterType.Integer:
                     {
-                        int tmp = SafeConvert.ToInt16(parameter.CurrentValue);
-                        if (tmp < parameter.MinValue) tmp = parameter.MinValue;
-                        if (tmp > parameter.MaxValue) tmp = parameter.MaxValue;
+                        int iValue = SafeConvert.ToInt16(parameter.CurrentValue);
+                        if (iValue < parameter.MinValue) iValue = parameter.MinValue;
+                        if (iValue > parameter.MaxValue) iValue = parameter.MaxValue;
 
-                        wData += tmp.ToString();
+                        wData += iValue.ToString();
                         break;
                     }
                 case BikeParameterType.String:
@@ -207,21 +207,21 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
         internal int[] SplitData(int _Count, string _Values)	
         {
             _Values = _Values.Replace("/", SPACE);
-            int[] _Started = new int[_Count];
+            int[] _Result = new int[_Count];
             for (int i = 0; i < _Count; i++)
             {
                 int _Index = _Values.IndexOf(SPACE);
                 if (_Index > 0)
                 {
-                    _Started[i] = Convert.ToInt16(_Values.Substring(0, _Index));
+                    _Result[i] = Convert.ToInt16(_Values.Substring(0, _Index));
                     _Values = _Values.Substring(_Index + 1);
                 }
                 else
                 {
-                    _Started[i] = Convert.ToInt16(_Values);
+                    _Result[i] = Convert.ToInt16(_Values);
                 }
             }
-            return _Started;
+            return _Result;
         }
 
         /// <summary>
@@ -230,21 +230,21 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
         internal long[] SplitDataToLong(int _Count, string _Values)
         {
             _Values = _Values.Replace("/", SPACE);
-            long[] _Started = new long[_Count];
+            long[] _Result = new long[_Count];
             for (int i = 0; i < _Count; i++)
             {
                 int _Index = _Values.IndexOf(SPACE);
                 if (_Index > 0)
                 {
-                    _Started[i] = Convert.ToInt64(_Values.Substring(0, _Index));
+                    _Result[i] = Convert.ToInt64(_Values.Substring(0, _Index));
                     _Values = _Values.Substring(_Index + 1);
                 }
                 else
                 {
-                    _Started[i] = Convert.ToInt64(_Values);
+                    _Result[i] = Convert.ToInt64(_Values);
                 }
             }
-            return _Started;
+            return _Result;
         }
 
         /// <summary>
@@ -331,10 +331,10 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
             if (battery == error) return "fout!";
             _BatteryStatus = battery;
             Send("AT+BMSS74");
-            string accu = StripOk(ReceiveAll());
-            if (accu == error) return "fout!";
-            _BmsVersion = accu;
-            return battery + "% (" + accu + ")";
+            string bmsVersion = StripOk(ReceiveAll());
+            if (bmsVersion == error) return "fout!";
+            _BmsVersion = bmsVersion;
+            return battery + "% (" + bmsVersion + ")";
         }
 
         /// <summary>
@@ -617,7 +617,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
             Send("READ");
             bool _Started = false;
             bool _RunningAfter = false;
-            bool _RunningBefore = false;
+            bool _Stopped = false;
 
             DateTime _Wachttijd = DateTime.Now.AddSeconds(_Seconds);
             while (DateTime.Now < _Wachttijd)
@@ -640,10 +640,10 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
                         }
                         else
                         {
-                            if (!_RunningBefore)
+                            if (!_Stopped)
                             {
                                 if (_Data.CurrentAmpere < 0.1)
-                                    _RunningBefore = true;
+                                    _Stopped = true;
                             }
                         }
                     }
@@ -653,7 +653,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic.Communication
             _ReadMode = false;
             Flush();
             
-            return (_Started && _RunningAfter != false && _RunningBefore);
+            return (_Started && _RunningAfter != false && _Stopped);
         }
 
         #endregion

@@ -28,7 +28,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic
             
             FileStream _FileStream = new FileStream(filename, FileMode.Create, FileAccess.Write, FileShare.None);
             Document _Document = new Document(_PDFRectangle, 20, 0, 20, 20);
-            PdfWriter _PdfWriter = PdfWriter.GetInstance(_Document, _FileStream);
+            PdfWriter.GetInstance(_Document, _FileStream);
             
             _Document.Open();
             _Document.Add(GetImage(PanelPdfRapport1.GetScreenshot(controller, sAccuNummer)));
@@ -51,7 +51,7 @@ namespace RENSALIN.ESupport.Diagnose.Logic
 
             FileStream _FileStream = new FileStream(filename, FileMode.Create, FileAccess.Write, FileShare.None);
             Document _Document = new Document(_PDFRectangle, 20, 0, 20, 20);
-            PdfWriter _PdfWriter = PdfWriter.GetInstance(_Document, _FileStream);
+            PdfWriter.GetInstance(_Document, _FileStream);
             
             _Document.Open();
             _Document.Add(GetImage(PanelPdfRapport2.GetScreenshotAccuData(controller)));
